@@ -1,0 +1,3 @@
+// placeholder until the stand-in lands
+using UnityEngine;
+public class MobileMoviePlayer : MonoBehaviour { public void Play() { } }

@@ -1,0 +1,237 @@
+// Stands in for Unity's player loop and the device's screen and touch: it loads the build's scenes, runs frames
+// (Awake, Start, Update, coroutines, OnGUI) and takes the player's commands, one a line, printing what happened.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine
+{
+	public static class Player
+	{
+		public class Control
+		{
+			public int Number;
+			public string Kind, Text, Style;
+			public override string ToString() { return Number + " " + Kind + " \"" + Text + "\" " + Style; }
+		}
+
+		public static TextWriter Out = Console.Out;
+		public static readonly List<string> Errors = new List<string>();
+		public static List<Control> Controls = new List<Control>();
+
+		static readonly List<KeyValuePair<string, Action>> scenes = new List<KeyValuePair<string, Action>>();
+		internal static List<GameObject> objects = new List<GameObject>();
+		internal static List<Coroutine> coroutines = new List<Coroutine>();
+		internal static List<Control> controls = new List<Control>();
+		internal static Dictionary<int, string> typed = new Dictionary<int, string>();
+		internal static int click, pendingLevel = -1;
+		internal static float levelLoadTime;
+		static List<MonoBehaviour> toAwake;
+		static HashSet<KeyCode> keysNext = new HashSet<KeyCode>(), upNext = new HashSet<KeyCode>();
+		static int nextClick;
+		static Dictionary<int, string> nextTyped = new Dictionary<int, string>();
+
+		public static void AddScene(string name, Action build) { scenes.Add(new KeyValuePair<string, Action>(name, build)); }
+
+		internal static int SceneIndex(string name) { return scenes.FindIndex(s => s.Key == name); }
+
+		public static void Load(string name) { Load(SceneIndex(name)); }
+
+		public static void Load(int index)
+		{
+			foreach (GameObject o in objects) o.DestroyTree();
+			objects = new List<GameObject>();
+			coroutines.Clear();
+			Application.loadedLevel = index;
+			Application.loadedLevelName = scenes[index].Key;
+			levelLoadTime = Time.time;
+			Out.WriteLine("Scene " + index + " " + scenes[index].Key);
+			toAwake = new List<MonoBehaviour>();
+			scenes[index].Value();
+			List<MonoBehaviour> built = toAwake;
+			toAwake = null;
+			foreach (MonoBehaviour m in built)
+				if (m.gameObject.activeInHierarchy) Awake(m);
+		}
+
+		// A component added while a scene is built wakes when the builder is done, as after Unity's loading.
+		internal static void Added(Component c)
+		{
+			MonoBehaviour m = c as MonoBehaviour;
+			if (m == null) return;
+			m.awoken = m.started = false;
+			if (toAwake != null) toAwake.Add(m);
+			else if (m.gameObject.activeInHierarchy) Awake(m);
+		}
+
+		internal static void AwakeTree(GameObject o)
+		{
+			if (toAwake != null || !o.activeInHierarchy) return;
+			foreach (MonoBehaviour m in o.components.OfType<MonoBehaviour>().ToList()) Awake(m);
+			foreach (Transform child in o.transform.children.ToList()) AwakeTree(child.gameObject);
+		}
+
+		static void Awake(MonoBehaviour m)
+		{
+			if (m.awoken) return;
+			m.awoken = true;
+			Call(m, "Awake");
+		}
+
+		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+
+		static void Call(MonoBehaviour m, string message)
+		{
+			string key = m.GetType().FullName + "." + message;
+			MethodInfo method;
+			if (!methods.TryGetValue(key, out method))
+				methods[key] = method = m.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+			if (method == null) return;
+			try
+			{
+				object result = method.Invoke(m, null);
+				if (result is IEnumerator) m.StartCoroutine((IEnumerator)result);
+			}
+			catch (TargetInvocationException e)
+			{
+				Exception inner = e.InnerException;
+				string line = "Exception in " + m.GetType().Name + "." + message + ": " + inner.GetType().Name + ": " + inner.Message
+					+ " " + (inner.StackTrace ?? "").Split('\n').FirstOrDefault(l => l.Contains(":line"))?.Trim();
+				Errors.Add(line);
+				Out.WriteLine(line);
+			}
+		}
+
+		static bool Live(MonoBehaviour m) { return !m.destroyed && m.enabled && m.gameObject.activeInHierarchy; }
+
+		// Runs a coroutine on to its next yield; a WWW holds it until the request is done.
+		internal static void Step(Coroutine c)
+		{
+			WWW www = c.waitingFor as WWW;
+			if (www != null && !www.isDone) return;
+			if (c.routine.MoveNext()) c.waitingFor = c.routine.Current;
+			else c.routine = null;
+		}
+
+		public static void Frame()
+		{
+			Time.time += Time.step;
+			Input.down = keysNext;
+			Input.held = new HashSet<KeyCode>(keysNext);
+			Input.up = upNext;
+			upNext = keysNext;
+			keysNext = new HashSet<KeyCode>();
+			click = nextClick;
+			nextClick = 0;
+			typed = nextTyped;
+			nextTyped = new Dictionary<int, string>();
+
+			List<MonoBehaviour> live = objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
+			foreach (MonoBehaviour m in live)
+				if (Live(m) && !m.started)
+				{
+					m.started = true;
+					Call(m, "Start");
+				}
+			foreach (MonoBehaviour m in live)
+				if (Live(m)) Call(m, "Update");
+			foreach (Coroutine c in coroutines.ToList())
+				if (!c.owner.destroyed) Step(c);
+			coroutines.RemoveAll(c => c.routine == null || c.owner.destroyed);
+			controls = new List<Control>();
+			GUI.matrix = Matrix4x4.identity;
+			foreach (MonoBehaviour m in live)
+				if (Live(m)) Call(m, "OnGUI");
+			Controls = controls;
+			if (pendingLevel >= 0)
+			{
+				int level = pendingLevel;
+				pendingLevel = -1;
+				Load(level);
+			}
+		}
+
+		public static void Frames(int n)
+		{
+			for (int i = 0; i < n; i++) Frame();
+		}
+
+		// One command of the player; false once the player quits.
+		public static bool Do(string command)
+		{
+			string[] p = command.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+			if (p.Length == 0) return true;
+			switch (p[0])
+			{
+				case "show":
+					foreach (Control c in Controls) Out.WriteLine(c);
+					break;
+				case "click":
+					nextClick = int.Parse(p[1]);
+					Frame();
+					break;
+				case "type":
+					nextTyped[int.Parse(p[1])] = p.Length > 2 ? p[2] : "";
+					Frame();
+					break;
+				case "key":
+					keysNext.Add((KeyCode)Enum.Parse(typeof(KeyCode), p[1], true));
+					Frames(2);
+					break;
+				case "press":
+					GameObject o = GameObject.Find(command.Trim().Substring(6));
+					UI.Button button = o == null ? null : o.GetComponent<UI.Button>();
+					if (button == null) Out.WriteLine("No button " + command.Trim().Substring(6));
+					else button.onClick.Invoke();
+					Frame();
+					break;
+				case "wait":
+					Frames((int)Math.Round(float.Parse(p[1], CultureInfo.InvariantCulture) / Time.step));
+					break;
+				case "prefs":
+					foreach (string line in PlayerPrefs.Lines()) Out.WriteLine(line);
+					break;
+				case "quit":
+					PlayerPrefs.Save();
+					return false;
+				default:
+					Out.WriteLine("Commands: show, click N, type N TEXT, key NAME, press OBJECT, wait SECONDS, prefs, quit");
+					break;
+			}
+			return true;
+		}
+
+		public static void Run(TextReader input)
+		{
+			Frame();
+			string line;
+			while ((line = input.ReadLine()) != null)
+				if (!Do(line)) return;
+			Do("quit");
+		}
+
+		// For tests: a fresh device with the PlayerPrefs found in Application.persistentDataPath.
+		public static void Reset()
+		{
+			foreach (GameObject o in objects) o.DestroyTree();
+			objects = new List<GameObject>();
+			scenes.Clear();
+			coroutines.Clear();
+			Errors.Clear();
+			Controls = new List<Control>();
+			pendingLevel = -1;
+			nextClick = 0;
+			nextTyped.Clear();
+			keysNext.Clear();
+			upNext.Clear();
+			Input.down.Clear(); Input.held.Clear(); Input.up.Clear();
+			Time.time = 0;
+			GUI.backgroundColor = new Color(1, 1, 1, 1);
+			PlayerPrefs.Load();
+		}
+	}
+}
