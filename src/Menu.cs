@@ -244,8 +244,12 @@ public class Menu : MonoBehaviour {
 				}
 			} 
 			if(GUI.Button(GUI_R[6], ""+ LG_Script.TextString[7], GUI_S[6]))
-			{
-				
+			{if(GUI_C[0].a >= 1)
+				{
+					animButton = true;
+					button = 3;
+					animMenuInput = true;
+				}
 			}
 			if(GUI.Button(GUI_R[7], ""+LG_Script.TextString[8], GUI_S[7]))
 			{if(GUI_C[0].a >= 1)
