@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using UnityEngine;
 
 // The start: what the build's scenes hold, in build order, then the player loop.
@@ -24,14 +28,123 @@ public static class Program
 
 	static void Start0()
 	{
+		new GameObject("ImmersiveModeEnabler").AddComponent<ImmersiveModeEnabler>();
 	}
 
+	// The language picker; it and skala work out the 854x480 area and store it for the later scenes.
 	static void Intro()
 	{
+		LanguagesObject();
+		GameObject o = new GameObject("Intro");
+		SelectLanguages wybor = o.AddComponent<SelectLanguages>();
+		Lists(wybor, 10, 10, 10);
+		wybor.scale = true;
+		wybor.guir = new Rect(0, 0, 854, 480);
+		skala s = o.AddComponent<skala>();
+		s.guir = new Rect(0, 0, 854, 480);
+		s.tlo.name = "skala.tlo";
+		s.color = Color.white;
 	}
 
 	static void Menu()
 	{
+		LanguagesObject();
+		GameObject o = new GameObject("Menu");
+		Menu menu = o.AddComponent<Menu>();
+		Register reg = new GameObject("Register").AddComponent<Register>();
+		OknoKomMenu okno = new GameObject("OknoKomMenu").AddComponent<OknoKomMenu>();
+		AnimationVideo video = o.AddComponent<AnimationVideo>();
+		skala s = o.AddComponent<skala>();
+		skalaMenu sm = o.AddComponent<skalaMenu>();
+		s.guir = sm.guir = new Rect(0, 0, 854, 480);
+		s.tlo.name = "skala.tlo";
+		sm.tlo.name = "skalaMenu.tlo";
+		s.color = sm.color = Color.white;
+
+		Lists(menu, 30, 31, 10);
+		menu.animvid = video;
+		menu.reg = reg;
+		menu.oknoKomunikatu = okno;
+		menu.Skala = s;
+		menu.wersja = "1.2.11";
+		menu.IdWersja = "1";
+		menu.IdWersjaSave = "1";
+		// The main buttons and the title fade in after the start button (Animation_Menu sets MenuOn
+		// only while GUI_C[0] rises).
+		foreach (int i in new[] { 0, 8, 9 }) menu.GUI_C[i] = new Color(1, 1, 1, 0);
+
+		Lists(reg, 33, 34, 8);
+		reg.menu = menu;
+		reg.pomniejszPrzycisk = 1;
+
+		// The notice window rests below the screen (Speed = GUI_RS[0].y) and slides up from there.
+		Lists(okno, 11, 7, 7);
+		okno.menu = menu;
+		okno.GUI_R[0] = new Rect(0, 480, 0, 0);
+		okno.GUI_C[6] = new Color(1, 1, 1, 0);
+
+		video.Anim = menu;
+		video.register = reg;
+		video.Tekst_1 = Enumerable.Repeat("", 7).ToList();
+		video.Tekst_2 = Enumerable.Repeat("", 7).ToList();
+
+		o.AddComponent<Animation_Menu>().Anim = menu;
+		for (int i = 1; i <= 4; i++)
+		{
+			AnimationButton1 b = o.AddComponent<AnimationButton1>();
+			b.Anim = menu;
+			b.przycisk = i;
+		}
+		AnimationNewGame nowa = o.AddComponent<AnimationNewGame>();
+		nowa.Anim = menu; nowa.scale = sm;
+		AnimExitMenu wyjscie = o.AddComponent<AnimExitMenu>();
+		wyjscie.Anim = menu; wyjscie.scale = sm;
+		o.AddComponent<AnimLoad>().Anim = menu;
+		AnimMenuInput info = o.AddComponent<AnimMenuInput>();
+		info.Anim = menu; info.scale = sm;
+		AnimToLanguages jezyki = o.AddComponent<AnimToLanguages>();
+		jezyki.Anim = menu; jezyki.scale = sm;
+		AnimToMenu powrot = o.AddComponent<AnimToMenu>();
+		powrot.Anim = menu; powrot.scale = sm; powrot.ami = info;
+		powrot.przesun = 1;
+
+		GameObject a = new GameObject("Analytics");
+		Analytics an = a.AddComponent<Analytics>();
+		AnalyticsBase baza = a.AddComponent<AnalyticsBase>();
+		an.BazaDanych = baza;
+		baza.an = an;
+		an.Litery_male = "abcdefghijklmnopqrstuvwxyz".Select(c => c.ToString()).ToList();
+		an.Litery_duze = "ABCDEFGHIJKLMNOPQRSTUVWXYZ".Select(c => c.ToString()).ToList();
+		an.Znaki_Specjalne = "!@#$%&*".Select(c => c.ToString()).ToList();
+	}
+
+	// The "Languages" object: the four text tables, each with the same placeholder file in every
+	// language's slot.
+	static void LanguagesObject()
+	{
+		Func<string, List<TextAsset>> pliki = nazwa =>
+		{
+			TextAsset plik = new TextAsset(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Data", nazwa + ".txt")));
+			plik.name = nazwa;
+			return Enumerable.Repeat(plik, 6).ToList();
+		};
+		GameObject o = new GameObject("Languages");
+		o.AddComponent<Languages>().LanguagesFile = pliki("Languages");
+		o.AddComponent<LanguagesTitle>().LanguagesFile = pliki("LanguagesTitle");
+		LanguagesKariera kariera = o.AddComponent<LanguagesKariera>();
+		kariera.LanguagesFile = pliki("LanguagesKariera");
+		kariera.LanguagesFileKariera = pliki("TextKariera");
+		o.AddComponent<LanguagesComments>().LanguagesFile = pliki("LanguagesComments");
+	}
+
+	// Layout placeholders of a component: zero rects, styles named "<Class>.GUI_S[i]", opaque white
+	// colours, in its GUI_R, GUI_S and GUI_C lists.
+	static void Lists(MonoBehaviour c, int rects, int styles, int colours)
+	{
+		Type t = c.GetType();
+		t.GetField("GUI_R").SetValue(c, Enumerable.Repeat(new Rect(), rects).ToList());
+		t.GetField("GUI_S").SetValue(c, Enumerable.Range(0, styles).Select(i => new GUIStyle { name = t.Name + ".GUI_S[" + i + "]" }).ToList());
+		t.GetField("GUI_C").SetValue(c, Enumerable.Repeat(Color.white, colours).ToList());
 	}
 
 	static void Gra()
