@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 
 // The start: what the build's scenes hold, in build order, then the player loop.
 public static class Program
@@ -147,8 +148,294 @@ public static class Program
 		t.GetField("GUI_C").SetValue(c, Enumerable.Repeat(Color.white, colours).ToList());
 	}
 
+	// The office: GUIBack draws it and every panel; the panels start closed (alphas 0) and open through the top bar.
 	static void Gra()
 	{
+		LanguagesObject();
+		Func<string, GameObject> go = n => new GameObject(n);
+		GUIBack back = go("GUIBack").AddComponent<GUIBack>();
+		GUIUpBelka belka = go("GUIUpBelka").AddComponent<GUIUpBelka>();
+		AnimDrzewko drzewko = go("AnimDrzewko").AddComponent<AnimDrzewko>();
+		GUIGra gra = go("GUIGra").AddComponent<GUIGra>();
+		OknoKomunikatu okno = go("OknoKomunikatu").AddComponent<OknoKomunikatu>();
+		TubeStim tube = go("TubeStim").AddComponent<TubeStim>();
+		GUIVideo video = go("GUIVideo").AddComponent<GUIVideo>();
+		Comments komentarze = go("Comments").AddComponent<Comments>();
+		GUIFilm film = go("GUIFilm").AddComponent<GUIFilm>();
+		Vlogi vlogi = go("Vlogi").AddComponent<Vlogi>();
+		Tagi tagi = go("Tagi").AddComponent<Tagi>();
+		Sport sport = go("Sport").AddComponent<Sport>();
+		GUIKariera kariera = go("GUIKariera").AddComponent<GUIKariera>();
+		ElemetyMask maska = go("ElemetyMask").AddComponent<ElemetyMask>();
+		LockElement lockElement = go("LockElement").AddComponent<LockElement>();
+		Odpoczynek odpoczynek = go("Odpoczynek").AddComponent<Odpoczynek>();
+		Miasto miasto = go("Miasto").AddComponent<Miasto>();
+		Sklep sklep = go("Sklep").AddComponent<Sklep>();
+		BractwoW bractwo = go("BractwoW").AddComponent<BractwoW>();
+		Powiadomienia powiadomienia = go("Powiadomienia").AddComponent<Powiadomienia>();
+		CentrumPowiadomien centrum = go("CentrumPowiadomien").AddComponent<CentrumPowiadomien>();
+		CP_NewList cpNew = go("CP_NewList").AddComponent<CP_NewList>();
+		LoadGame load = go("LoadGame").AddComponent<LoadGame>();
+
+		Lists(back, 16, 14, 8);
+		back.guiFilm = film; back.guiVideo = video; back.guiUpBelka = belka; back.guiGra = gra; back.tubeStim = tube;
+		back.guiKariera = kariera; back.odpoczynek = odpoczynek; back.miasto = miasto; back.sklep = sklep; back.bractwoW = bractwo;
+		back.comments = komentarze; back.powiadomienia = powiadomienia; back.centrumPowiadomien = centrum;
+		back.max_exp = 8;
+		Alpha(back.GUI_C, 0, 7);
+		back.GUI_S[13].normal.textColor = new Color(0, 0, 0, 0);
+
+		// A new profile shows only Career on the top bar (GUIKariera's exit sets the same when no skill is owned).
+		Lists(belka, 15, 15, 11);
+		belka.guiBack = back; belka.miasto = miasto; belka.odpoczynek = odpoczynek; belka.guiVideo = video; belka.centrumPowiadomien = centrum; belka.Anim = drzewko;
+		belka.przesun = 370;
+		belka.karieraH = 1; belka.VlogiH = -2; belka.GryH = -2;
+		Alpha(belka.GUI_C, 0, 9, 10);
+
+		drzewko.script = belka; drzewko.scriptG = back; drzewko.scriptK = kariera; drzewko.guiVideo = video; drzewko.guiFilm = film; drzewko.guiGra = gra;
+		drzewko.przesunPrzycisk = 1;
+
+		Lists(gra, 12, 12, 12);
+		gra.TubeSteam = tube; gra.oknoKomunikatu = okno; gra.guiBack = back; gra.guiVideo = video; gra.guiMask = maska;
+		gra.Slot_1_On = true;
+		gra.przesun1 = gra.przesun2 = gra.przesun3 = 1;
+		Zgas(gra);
+
+		Lists(okno, 11, 7, 7);
+		okno.GUI_R[0] = new Rect(0, 480, 0, 0);
+		okno.GUI_C[6] = new Color(1, 1, 1, 0);
+
+		// The catalogue: seven categories, 9+13+6+7+8+4+3 games, so the rows OdblokowanieKategorii unlocks (10-56) are games of categories 2-7.
+		Lists(tube, 23, 23, 23);
+		tube.guiUpBelka = belka; tube.GUIMask = maska; tube.guiGra = gra; tube.guiVideo = video; tube.odpoczynek = odpoczynek; tube.guiBack = back; tube.guiAnimDrzewko = drzewko;
+		string[] kategorie = { "Proste gry", "Gry jednoosobowe", "Gry wieloosobowe", "Gry internetowe", "Gry co-op", "Gry od fanów", "Prapremiery gier" };
+		int[] ile = { 9, 13, 6, 7, 8, 4, 3 };
+		for (int k = 0; k < kategorie.Length; k++)
+			tube.TubeStimData.Add(new TubeStimKategorie { NazwaKategorii = kategorie[k], Gry = Enumerable.Range(0, ile[k]).Select(g =>
+				new GameInList { NazwaGry = "Gra " + (k + 1) + "." + (g + 1), cena = 10 * (g + 1), Dostep = k == 0, MaxNagranoRazy = 5 }).ToList() });
+		tube.recordSlotInterest = new List<float> { 100, 100, 100 };
+		tube.przesun2 = 1;
+		tube.przesunTubeSteam = 219;
+		tube.Public = 12;
+		Style(tube.GUI_S[10], "TubeStim.GUI_S[10]");
+		for (int i = 16; i <= 18; i++) Style(tube.GUI_S[i], "TubeStim.GUI_S[" + i + "]");
+		Zgas(tube);
+
+		Lists(video, 12, 14, 4);
+		video.guiBack = back; video.odpoczynek = odpoczynek; video.powiadomienie = powiadomienia; video.centrumPowiadomien = centrum; video.cp_NewList = cpNew; video.Comment = komentarze;
+		video.VideoIconColor = new List<Color> { Color.white };
+
+		Lists(komentarze, 11, 9, 9);
+		komentarze.Uzytkownicy = Enumerable.Range(0, 20).Select(i => "Uzytkownik " + i).ToList();
+		Zgas(komentarze);
+
+		Lists(film, 19, 16, 8);
+		film.vlogi = vlogi; film.tagi = tagi; film.sport = sport; film.Bractwo = bractwo; film.guiBack = back; film.guiUpBelka = belka;
+		film.guiAnimDrzewko = drzewko; film.guiVideo = video; film.tubeStim = tube;
+		film.recordVlogInterest = Enumerable.Repeat(100f, 6).ToList();
+		film.recordFilm_NumberRecorded = Enumerable.Repeat(0, 6).ToList();
+		film.Public = 12;
+		Zgas(film);
+
+		// Word lists: only their lengths come from the scene (the texts come from LanguagesTitle: 40 adjectives, 40 nouns, 70 tags, 54 topics, 1 verb).
+		Lists(vlogi, 20, 20, 5);
+		vlogi.guiFilm = film; vlogi.guiBack = back; vlogi.guiUpBelka = belka; vlogi.guiAnimDrzewko = drzewko; vlogi.guiVideo = video;
+		vlogi.Vlog_Przymiotnik = Enumerable.Repeat("", 40).ToList();
+		vlogi.Vlog_Rzeczownik = Enumerable.Repeat("", 40).ToList();
+		vlogi.przesunEnd = 1;
+		Zgas(vlogi);
+
+		Lists(tagi, 20, 20, 5);
+		tagi.guiBack = back; tagi.guiUpBelka = belka; tagi.guiAnimDrzewko = drzewko; tagi.guiVideo = video; tagi.guiFilm = film; tagi.CP_NewList = cpNew; tagi.powiadomienia = powiadomienia;
+		tagi.Tag_NagrajTag = Enumerable.Repeat("", 70).ToList();
+		tagi.przesunEnd = 1;
+		Zgas(tagi);
+
+		Lists(sport, 19, 22, 5);
+		sport.guiBack = back; sport.guiUpBelka = belka; sport.guiAnimDrzewko = drzewko; sport.guiVideo = video; sport.guiFilm = film;
+		sport.Kulinarne_Nazwy = Enumerable.Repeat("", 54).ToList();
+		sport.Kulinarne_Nazwy_Czynnosci = new List<string> { "" };
+		sport.przesunEnd = 1;
+		Zgas(sport);
+
+		Lists(kariera, 14, 14, 8);
+		kariera.MaskGUI = maska; kariera.lockElement = lockElement; kariera.guiBack = back; kariera.guiUpBelka = belka; kariera.guiAnimDrzewko = drzewko; kariera.guiVideo = video;
+		Zgas(kariera);
+
+		// Skill tree: 10 film, 5 other, 11 game skills, one point each; those with a requirement start locked (as LockElement computes).
+		Lists(maska, 1, 3, 3);
+		maska.guiKariera = kariera;
+		Func<string, int, List<SzablonIndexExp>> drzewo = (nazwa, n) => Enumerable.Range(0, n).Select(i => new SzablonIndexExp {
+			IndexGUIStyle = new GUIStyle { name = "ElemetyMask." + nazwa + "[" + i + "]" }, IndexColor = new Color(1, 1, 1, 0.5f),
+			Lock = i > 0 || nazwa == "IndexExp_Inne", WymaganePunkty = 1 }).ToList();
+		maska.IndexExp_Filmy = drzewo("IndexExp_Filmy", 10);
+		maska.IndexExp_Inne = drzewo("IndexExp_Inne", 5);
+		maska.IndexExp_Gry = drzewo("IndexExp_Gry", 11);
+		Style(maska.GUI_S[2], "ElemetyMask.GUI_S[2]");
+		Zgas(maska);
+		lockElement.em = maska;
+
+		Lists(odpoczynek, 15, 18, 14);
+		odpoczynek.guiBack = back; odpoczynek.guiKariera = kariera; odpoczynek.guiUpBelka = belka; odpoczynek.guiVideo = video; odpoczynek.guiFilm = film;
+		odpoczynek.centrumPowiadomien = centrum; odpoczynek.elemetyMask = maska; odpoczynek.TubeSteam = tube; odpoczynek.bractwoW = bractwo;
+		odpoczynek.NapisDown = Enumerable.Repeat("", 23).ToList();
+		Zgas(odpoczynek);
+
+		Lists(miasto, 7, 4, 7);
+		miasto.guiBack = back; miasto.bractwoW = bractwo; miasto.sklep = sklep;
+		miasto.AnimacjaTextu = new List<Vector2> { new Vector2(0, 0) };
+		miasto.IDWybor = "0";
+
+		Lists(sklep, 4, 4, 4);
+		sklep.guiBack = back; sklep.guiMask = maska; sklep.guiUpBelka = belka; sklep.miasto = miasto;
+		Zgas(sklep);
+
+		// The guild: its hidden positions and animation seeds as the inspector holds them (BractwoW's notes).
+		Lists(bractwo, 27, 27, 27);
+		bractwo.guiBack = back; bractwo.guiMask = maska; bractwo.guiUpBelka = belka; bractwo.miasto = miasto; bractwo.odpoczynek = odpoczynek;
+		bractwo.powiadomienia = powiadomienia; bractwo.guiVideo = video; bractwo.guiGra = gra;
+		bractwo.Potki = Enumerable.Range(0, 3).Select(i => new PotionII { name = new List<string> { "", "" },
+			texture = new List<Texture2D> { Tex("Potka " + i + ".0"), Tex("Potka " + i + ".1") } }).ToList();
+		bractwo.PotionTexture = Enumerable.Range(1, 9).Select(i => Tex("Potion " + i)).ToList();
+		foreach (int i in new[] { 0, 4, 21 }) Style(bractwo.GUI_S[i], "BractwoW.GUI_S[" + i + "]");
+		bractwo.GUI_R[12] = new Rect(-100, 0, 0, 0);
+		bractwo.GUI_R[17] = new Rect(-100, 0, 0, 0);
+		bractwo.GUI_R[13] = new Rect(850, 0, 0, 0);
+		bractwo.GUI_R[5] = new Rect(0, 435, 0, 0);
+		bractwo.GUI_R[23] = new Rect(830, 0, 0, 0);
+		bractwo.przesunY = 390; bractwo.przesunBrother = 85; bractwo.przesunPrzesunieciaPotionY = 1;
+		bractwo.timePrzesunieciaPotion = 0.25f; bractwo.timeBlue = 2;
+		Zgas(bractwo);
+
+		// Toasts: entry 0 is the message-centre sender, 1.. the viewers.
+		Lists(powiadomienia, 8, 11, 5);
+		powiadomienia.downB = back; powiadomienia.cp_NewList = cpNew; powiadomienia.cp = centrum;
+		powiadomienia.Baza_youtuberow = Enumerable.Range(0, 6).Select(i => new BazaYoutuberow { nazwa = "YouTuber " + i, ikona = Tex("YouTuber " + i) }).ToList();
+		powiadomienia.time = 1.8f; powiadomienia.przesunY = 2;
+
+		// The message centre's uGUI: "center", the list "For" with its rows' container and the inactive row template.
+		GameObject center = go("center");
+		GameObject lista = go("For");
+		GameObject rzedy = go("Pola");
+		rzedy.transform.parent = lista.transform;
+		GameObject wzor = go("Pole");
+		wzor.tag = "Pole";
+		wzor.transform.parent = rzedy.transform;
+		wzor.AddComponent<Image>();
+		Child(wzor, "Avatar").AddComponent<Image>();
+		Child(wzor, "TextCzynnosc").AddComponent<Text>();
+		GameObject text1 = Child(wzor, "Text1");
+		text1.AddComponent<Text>();
+		Child(text1, "Text2").AddComponent<Text>();
+		Child(wzor, "Button").AddComponent<Button>();
+		wzor.SetActive(false);
+		GameObject eventSystem = go("EventSystem");
+
+		Lists(centrum, 13, 13, 8);
+		centrum.guiBack = back; centrum.guiUpBelka = belka; centrum.guiVideo = video;
+		centrum.ScrollPosition = rzedy.transform; centrum.EventSystem = eventSystem.transform;
+
+		List<TextAsset> listy = Enumerable.Repeat(Plik("Listy"), 6).ToList();
+		cpNew.loadGame = load; cpNew.centrumPowiadomien = centrum; cpNew.powiadomienia = powiadomienia;
+		cpNew.LanguagesFile = listy; cpNew.GO = wzor; cpNew.Powiadomienia = rzedy.transform;
+
+		load.guiBack = back; load.guiKariera = kariera; load.guiUpBelka = belka; load.guiVideo = video; load.centrumPowiadomien = centrum;
+		load.odpoczynek = odpoczynek; load.elemetyMask = maska; load.cp_NewList = cpNew; load.TubeSteam = tube; load.guiFilm = film; load.bractwoW = bractwo;
+		load.Avatars = Enumerable.Range(1, 9).Select(i => Tex("Avatar " + i)).ToArray();
+		load.AvatarsWiadomosc = new List<Texture2D> { Tex("Listy") };
+		load.GO = wzor; load.Powiadomienia = rzedy.transform;
+
+		Overlay();
+	}
+
+	// The uGUI overlay: Alert's four-page window, DeleteDame's switch, AdSnake's promotion and ScaleUI on the canvas.
+	static void Overlay()
+	{
+		GameObject canvas = new GameObject("Canvas");
+		ScaleUI skala = canvas.AddComponent<ScaleUI>();
+		skala.UIRect = (RectTransform)canvas.transform;
+		skala.UIRect.sizeDelta = new Vector2(854, 480);
+		skala.guir = new Rect(0, 0, 854, 480);
+		skala.tlo.name = "ScaleUI.tlo";
+		skala.color = Color.white;
+
+		GameObject okno = Child(canvas, "AlertWindow");
+		Alert alert = okno.AddComponent<Alert>();
+		alert.GUIR = new[] { canvas, okno, Child(okno, "AlertTop"), Child(canvas, "AlertShade") }.Select(o => (RectTransform)o.transform).ToList();
+		alert.GUITra = new[] { Child(okno, "AlertPages"), Child(okno, "AlertBack"), Child(okno, "AlertNext") }.Select(o => (RectTransform)o.transform).ToList();
+		alert.GUIT = new List<Transform> { Child(canvas, "AlertIcon").transform };
+		alert.ModeText = Child(okno, "AlertPage").AddComponent<Text>();
+		Klik(alert.GUITra[1].gameObject, alert.Back);
+		Klik(alert.GUITra[2].gameObject, alert.Next);
+		Klik(Child(okno, "AlertClose"), alert.CloseButton);
+		Klik(Child(okno, "AlertLink"), () => alert.OpenURL("http://pixel.example/tt/en"));
+
+		GameObject reklama = Child(canvas, "AdSnake");
+		AdSnake snake = reklama.AddComponent<AdSnake>();
+		snake.MobileMoviePlayer = reklama.AddComponent<MobileMoviePlayer>();
+		snake.adsUI = Child(reklama, "AdsUI");
+		snake.T1 = Child(snake.adsUI, "AdsText1").AddComponent<Text>();
+		snake.T2 = Child(snake.adsUI, "AdsText2").AddComponent<Text>();
+		Klik(Child(snake.adsUI, "AdsInstall"), () => snake.OpenURL("http://pixel.example/snake"));
+		GameObject zamknij = Child(snake.adsUI, "AdsClose");
+		Klik(zamknij, () => snake.adsUI.SetActive(false));
+		snake.adsUI.SetActive(false);
+		alert.AdSnake = snake.adsUI;
+
+		DeleteDame usun = canvas.AddComponent<DeleteDame>();
+		usun.alert = alert;
+		usun.Alert = okno.transform;
+		usun.Delete1 = Child(canvas, "Delete1").transform;
+		usun.LinkServer = new List<string> { "http://stats-server.example/DeleteDame/test.php", "http://stats-server.example/DeleteDame/test.php", "http://stats-server.example/DeleteDame/test.php" };
+	}
+
+	static GameObject Child(GameObject parent, string name)
+	{
+		GameObject o = new GameObject(name);
+		o.transform.parent = parent.transform;
+		return o;
+	}
+
+	static void Klik(GameObject o, UnityEngine.Events.UnityAction handler)
+	{
+		o.AddComponent<Button>().onClick.AddListener(handler);
+	}
+
+	static Texture2D Tex(string name)
+	{
+		Texture2D t = new Texture2D(64, 64);
+		t.name = name;
+		return t;
+	}
+
+	// A style whose states hold distinct textures, where the code tells states apart by texture.
+	static void Style(GUIStyle s, string name)
+	{
+		s.focused.background = Tex(name + ".focused");
+		s.onNormal.background = Tex(name + ".onNormal");
+		s.onHover.background = Tex(name + ".onHover");
+		s.onActive.background = Tex(name + ".onActive");
+		s.onFocused.background = Tex(name + ".onFocused");
+	}
+
+	static TextAsset Plik(string nazwa)
+	{
+		TextAsset plik = new TextAsset(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Data", nazwa + ".txt")));
+		plik.name = nazwa;
+		return plik;
+	}
+
+	static void Alpha(List<Color> c, params int[] i)
+	{
+		foreach (int n in i) c[n] = new Color(c[n].r, c[n].g, c[n].b, 0);
+	}
+
+	// A panel that opens by fading in: its colours and texts start transparent.
+	static void Zgas(MonoBehaviour c)
+	{
+		List<Color> kolory = (List<Color>)c.GetType().GetField("GUI_C").GetValue(c);
+		Alpha(kolory, Enumerable.Range(0, kolory.Count).ToArray());
+		foreach (GUIStyle s in (List<GUIStyle>)c.GetType().GetField("GUI_S").GetValue(c)) s.normal.textColor = new Color(0, 0, 0, 0);
 	}
 
 	// The classes no scene of the game names: the chart prototypes, the frame counter and GeyData.
