@@ -72,6 +72,9 @@ public static class Program
 		// The main buttons and the title fade in after the start button (Animation_Menu sets MenuOn
 		// only while GUI_C[0] rises).
 		foreach (int i in new[] { 0, 8, 9 }) menu.GUI_C[i] = new Color(1, 1, 1, 0);
+		// With a save the load button takes its on-state look (Menu.Start swaps the backgrounds).
+		menu.GUI_S[5].normal.background = new Texture2D(1, 1) { name = "Menu.GUI_S[5].normal" };
+		menu.GUI_S[5].onNormal.background = new Texture2D(1, 1) { name = "Menu.GUI_S[5].onNormal" };
 
 		Lists(reg, 33, 34, 8);
 		reg.menu = menu;
