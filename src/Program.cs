@@ -37,12 +37,12 @@ public static class Program
 		LanguagesObject();
 		GameObject o = new GameObject("Intro");
 		SelectLanguages wybor = o.AddComponent<SelectLanguages>();
-		Lists(wybor, 10, 10, 10);
+		Placeholders(wybor, 10);
 		wybor.scale = true;
 		wybor.guir = new Rect(0, 0, 854, 480);
 		skala s = o.AddComponent<skala>();
 		s.guir = new Rect(0, 0, 854, 480);
-		s.tlo.name = "skala.tlo";
+		Placeholders(s, 0);
 		s.color = Color.white;
 	}
 
@@ -57,11 +57,11 @@ public static class Program
 		skala s = o.AddComponent<skala>();
 		skalaMenu sm = o.AddComponent<skalaMenu>();
 		s.guir = sm.guir = new Rect(0, 0, 854, 480);
-		s.tlo.name = "skala.tlo";
-		sm.tlo.name = "skalaMenu.tlo";
+		Placeholders(s, 0);
+		Placeholders(sm, 0);
 		s.color = sm.color = Color.white;
 
-		Lists(menu, 30, 31, 10);
+		Placeholders(menu, 31);
 		menu.animvid = video;
 		menu.reg = reg;
 		menu.oknoKomunikatu = okno;
@@ -76,12 +76,12 @@ public static class Program
 		menu.GUI_S[5].normal.background = new Texture2D(1, 1) { name = "Menu.GUI_S[5].normal" };
 		menu.GUI_S[5].onNormal.background = new Texture2D(1, 1) { name = "Menu.GUI_S[5].onNormal" };
 
-		Lists(reg, 33, 34, 8);
+		Placeholders(reg, 34);
 		reg.menu = menu;
 		reg.pomniejszPrzycisk = 1;
 
 		// The notice window rests below the screen (Speed = GUI_RS[0].y) and slides up from there.
-		Lists(okno, 11, 7, 7);
+		Placeholders(okno, 11);
 		okno.menu = menu;
 		okno.GUI_R[0] = new Rect(0, 480, 0, 0);
 		okno.GUI_C[6] = new Color(1, 1, 1, 0);
@@ -138,16 +138,6 @@ public static class Program
 		kariera.LanguagesFile = pliki("LanguagesKariera");
 		kariera.LanguagesFileKariera = pliki("TextKariera");
 		o.AddComponent<LanguagesComments>().LanguagesFile = pliki("LanguagesComments");
-	}
-
-	// Layout placeholders of a component: zero rects, styles named "<Class>.GUI_S[i]", opaque white
-	// colours, in its GUI_R, GUI_S and GUI_C lists.
-	static void Lists(MonoBehaviour c, int rects, int styles, int colours)
-	{
-		Type t = c.GetType();
-		t.GetField("GUI_R").SetValue(c, Enumerable.Repeat(new Rect(), rects).ToList());
-		t.GetField("GUI_S").SetValue(c, Enumerable.Range(0, styles).Select(i => new GUIStyle { name = t.Name + ".GUI_S[" + i + "]" }).ToList());
-		t.GetField("GUI_C").SetValue(c, Enumerable.Repeat(Color.white, colours).ToList());
 	}
 
 	static void Gra()
