@@ -207,7 +207,8 @@ namespace UnityEngine
 
 		public static void Run(TextReader input)
 		{
-			Frame();
+			// The device starts: frames run until the first screen is drawn.
+			for (int n = 0; n < 30 && Controls.Count == 0; n++) Frame();
 			string line;
 			while ((line = input.ReadLine()) != null)
 				if (!Do(line)) return;
