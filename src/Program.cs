@@ -38,12 +38,12 @@ public static class Program
 		LanguagesObject();
 		GameObject o = new GameObject("Intro");
 		SelectLanguages wybor = o.AddComponent<SelectLanguages>();
-		Lists(wybor, 10, 10, 10);
+		Placeholders(wybor, 10);
 		wybor.scale = true;
 		wybor.guir = new Rect(0, 0, 854, 480);
 		skala s = o.AddComponent<skala>();
 		s.guir = new Rect(0, 0, 854, 480);
-		s.tlo.name = "skala.tlo";
+		Placeholders(s, 0);
 		s.color = Color.white;
 	}
 
@@ -58,11 +58,11 @@ public static class Program
 		skala s = o.AddComponent<skala>();
 		skalaMenu sm = o.AddComponent<skalaMenu>();
 		s.guir = sm.guir = new Rect(0, 0, 854, 480);
-		s.tlo.name = "skala.tlo";
-		sm.tlo.name = "skalaMenu.tlo";
+		Placeholders(s, 0);
+		Placeholders(sm, 0);
 		s.color = sm.color = Color.white;
 
-		Lists(menu, 30, 31, 10);
+		Placeholders(menu, 31);
 		menu.animvid = video;
 		menu.reg = reg;
 		menu.oknoKomunikatu = okno;
@@ -73,13 +73,16 @@ public static class Program
 		// The main buttons and the title fade in after the start button (Animation_Menu sets MenuOn
 		// only while GUI_C[0] rises).
 		foreach (int i in new[] { 0, 8, 9 }) menu.GUI_C[i] = new Color(1, 1, 1, 0);
+		// With a save the load button takes its on-state look (Menu.Start swaps the backgrounds).
+		menu.GUI_S[5].normal.background = new Texture2D(1, 1) { name = "Menu.GUI_S[5].normal" };
+		menu.GUI_S[5].onNormal.background = new Texture2D(1, 1) { name = "Menu.GUI_S[5].onNormal" };
 
-		Lists(reg, 33, 34, 8);
+		Placeholders(reg, 34);
 		reg.menu = menu;
 		reg.pomniejszPrzycisk = 1;
 
 		// The notice window rests below the screen (Speed = GUI_RS[0].y) and slides up from there.
-		Lists(okno, 11, 7, 7);
+		Placeholders(okno, 11);
 		okno.menu = menu;
 		okno.GUI_R[0] = new Rect(0, 480, 0, 0);
 		okno.GUI_C[6] = new Color(1, 1, 1, 0);
@@ -138,16 +141,6 @@ public static class Program
 		o.AddComponent<LanguagesComments>().LanguagesFile = pliki("LanguagesComments");
 	}
 
-	// Layout placeholders of a component: zero rects, styles named "<Class>.GUI_S[i]", opaque white
-	// colours, in its GUI_R, GUI_S and GUI_C lists.
-	static void Lists(MonoBehaviour c, int rects, int styles, int colours)
-	{
-		Type t = c.GetType();
-		t.GetField("GUI_R").SetValue(c, Enumerable.Repeat(new Rect(), rects).ToList());
-		t.GetField("GUI_S").SetValue(c, Enumerable.Range(0, styles).Select(i => new GUIStyle { name = t.Name + ".GUI_S[" + i + "]" }).ToList());
-		t.GetField("GUI_C").SetValue(c, Enumerable.Repeat(Color.white, colours).ToList());
-	}
-
 	// The office: GUIBack draws it and every panel; the panels start closed (alphas 0) and open through the top bar.
 	static void Gra()
 	{
@@ -177,7 +170,7 @@ public static class Program
 		CP_NewList cpNew = go("CP_NewList").AddComponent<CP_NewList>();
 		LoadGame load = go("LoadGame").AddComponent<LoadGame>();
 
-		Lists(back, 16, 14, 8);
+		Placeholders(back, 16);
 		back.guiFilm = film; back.guiVideo = video; back.guiUpBelka = belka; back.guiGra = gra; back.tubeStim = tube;
 		back.guiKariera = kariera; back.odpoczynek = odpoczynek; back.miasto = miasto; back.sklep = sklep; back.bractwoW = bractwo;
 		back.comments = komentarze; back.powiadomienia = powiadomienia; back.centrumPowiadomien = centrum;
@@ -186,7 +179,7 @@ public static class Program
 		back.GUI_S[13].normal.textColor = new Color(0, 0, 0, 0);
 
 		// A new profile shows only Career on the top bar (GUIKariera's exit sets the same when no skill is owned).
-		Lists(belka, 15, 15, 11);
+		Placeholders(belka, 15);
 		belka.guiBack = back; belka.miasto = miasto; belka.odpoczynek = odpoczynek; belka.guiVideo = video; belka.centrumPowiadomien = centrum; belka.Anim = drzewko;
 		belka.przesun = 370;
 		belka.karieraH = 1; belka.VlogiH = -2; belka.GryH = -2;
@@ -195,18 +188,18 @@ public static class Program
 		drzewko.script = belka; drzewko.scriptG = back; drzewko.scriptK = kariera; drzewko.guiVideo = video; drzewko.guiFilm = film; drzewko.guiGra = gra;
 		drzewko.przesunPrzycisk = 1;
 
-		Lists(gra, 12, 12, 12);
+		Placeholders(gra, 12);
 		gra.TubeSteam = tube; gra.oknoKomunikatu = okno; gra.guiBack = back; gra.guiVideo = video; gra.guiMask = maska;
 		gra.Slot_1_On = true;
 		gra.przesun1 = gra.przesun2 = gra.przesun3 = 1;
 		Zgas(gra);
 
-		Lists(okno, 11, 7, 7);
+		Placeholders(okno, 11);
 		okno.GUI_R[0] = new Rect(0, 480, 0, 0);
 		okno.GUI_C[6] = new Color(1, 1, 1, 0);
 
 		// The catalogue: seven categories, 9+13+6+7+8+4+3 games, so the rows OdblokowanieKategorii unlocks (10-56) are games of categories 2-7.
-		Lists(tube, 23, 23, 23);
+		Placeholders(tube, 23);
 		tube.guiUpBelka = belka; tube.GUIMask = maska; tube.guiGra = gra; tube.guiVideo = video; tube.odpoczynek = odpoczynek; tube.guiBack = back; tube.guiAnimDrzewko = drzewko;
 		string[] kategorie = { "Proste gry", "Gry jednoosobowe", "Gry wieloosobowe", "Gry internetowe", "Gry co-op", "Gry od fanów", "Prapremiery gier" };
 		int[] ile = { 9, 13, 6, 7, 8, 4, 3 };
@@ -221,15 +214,15 @@ public static class Program
 		for (int i = 16; i <= 18; i++) Style(tube.GUI_S[i], "TubeStim.GUI_S[" + i + "]");
 		Zgas(tube);
 
-		Lists(video, 12, 14, 4);
+		Placeholders(video, 14);
 		video.guiBack = back; video.odpoczynek = odpoczynek; video.powiadomienie = powiadomienia; video.centrumPowiadomien = centrum; video.cp_NewList = cpNew; video.Comment = komentarze;
 		video.VideoIconColor = new List<Color> { Color.white };
 
-		Lists(komentarze, 11, 9, 9);
+		Placeholders(komentarze, 11);
 		komentarze.Uzytkownicy = Enumerable.Range(0, 20).Select(i => "Uzytkownik " + i).ToList();
 		Zgas(komentarze);
 
-		Lists(film, 19, 16, 8);
+		Placeholders(film, 19);
 		film.vlogi = vlogi; film.tagi = tagi; film.sport = sport; film.Bractwo = bractwo; film.guiBack = back; film.guiUpBelka = belka;
 		film.guiAnimDrzewko = drzewko; film.guiVideo = video; film.tubeStim = tube;
 		film.recordVlogInterest = Enumerable.Repeat(100f, 6).ToList();
@@ -238,32 +231,32 @@ public static class Program
 		Zgas(film);
 
 		// Word lists: only their lengths come from the scene (the texts come from LanguagesTitle: 40 adjectives, 40 nouns, 70 tags, 54 topics, 1 verb).
-		Lists(vlogi, 20, 20, 5);
+		Placeholders(vlogi, 20);
 		vlogi.guiFilm = film; vlogi.guiBack = back; vlogi.guiUpBelka = belka; vlogi.guiAnimDrzewko = drzewko; vlogi.guiVideo = video;
 		vlogi.Vlog_Przymiotnik = Enumerable.Repeat("", 40).ToList();
 		vlogi.Vlog_Rzeczownik = Enumerable.Repeat("", 40).ToList();
 		vlogi.przesunEnd = 1;
 		Zgas(vlogi);
 
-		Lists(tagi, 20, 20, 5);
+		Placeholders(tagi, 20);
 		tagi.guiBack = back; tagi.guiUpBelka = belka; tagi.guiAnimDrzewko = drzewko; tagi.guiVideo = video; tagi.guiFilm = film; tagi.CP_NewList = cpNew; tagi.powiadomienia = powiadomienia;
 		tagi.Tag_NagrajTag = Enumerable.Repeat("", 70).ToList();
 		tagi.przesunEnd = 1;
 		Zgas(tagi);
 
-		Lists(sport, 19, 22, 5);
+		Placeholders(sport, 22);
 		sport.guiBack = back; sport.guiUpBelka = belka; sport.guiAnimDrzewko = drzewko; sport.guiVideo = video; sport.guiFilm = film;
 		sport.Kulinarne_Nazwy = Enumerable.Repeat("", 54).ToList();
 		sport.Kulinarne_Nazwy_Czynnosci = new List<string> { "" };
 		sport.przesunEnd = 1;
 		Zgas(sport);
 
-		Lists(kariera, 14, 14, 8);
+		Placeholders(kariera, 14);
 		kariera.MaskGUI = maska; kariera.lockElement = lockElement; kariera.guiBack = back; kariera.guiUpBelka = belka; kariera.guiAnimDrzewko = drzewko; kariera.guiVideo = video;
 		Zgas(kariera);
 
 		// Skill tree: 10 film, 5 other, 11 game skills, one point each; those with a requirement start locked (as LockElement computes).
-		Lists(maska, 1, 3, 3);
+		Placeholders(maska, 3);
 		maska.guiKariera = kariera;
 		Func<string, int, List<SzablonIndexExp>> drzewo = (nazwa, n) => Enumerable.Range(0, n).Select(i => new SzablonIndexExp {
 			IndexGUIStyle = new GUIStyle { name = "ElemetyMask." + nazwa + "[" + i + "]" }, IndexColor = new Color(1, 1, 1, 0.5f),
@@ -275,23 +268,23 @@ public static class Program
 		Zgas(maska);
 		lockElement.em = maska;
 
-		Lists(odpoczynek, 15, 18, 14);
+		Placeholders(odpoczynek, 18);
 		odpoczynek.guiBack = back; odpoczynek.guiKariera = kariera; odpoczynek.guiUpBelka = belka; odpoczynek.guiVideo = video; odpoczynek.guiFilm = film;
 		odpoczynek.centrumPowiadomien = centrum; odpoczynek.elemetyMask = maska; odpoczynek.TubeSteam = tube; odpoczynek.bractwoW = bractwo;
 		odpoczynek.NapisDown = Enumerable.Repeat("", 23).ToList();
 		Zgas(odpoczynek);
 
-		Lists(miasto, 7, 4, 7);
+		Placeholders(miasto, 7);
 		miasto.guiBack = back; miasto.bractwoW = bractwo; miasto.sklep = sklep;
 		miasto.AnimacjaTextu = new List<Vector2> { new Vector2(0, 0) };
 		miasto.IDWybor = "0";
 
-		Lists(sklep, 4, 4, 4);
+		Placeholders(sklep, 4);
 		sklep.guiBack = back; sklep.guiMask = maska; sklep.guiUpBelka = belka; sklep.miasto = miasto;
 		Zgas(sklep);
 
 		// The guild: its hidden positions and animation seeds as the inspector holds them (BractwoW's notes).
-		Lists(bractwo, 27, 27, 27);
+		Placeholders(bractwo, 27);
 		bractwo.guiBack = back; bractwo.guiMask = maska; bractwo.guiUpBelka = belka; bractwo.miasto = miasto; bractwo.odpoczynek = odpoczynek;
 		bractwo.powiadomienia = powiadomienia; bractwo.guiVideo = video; bractwo.guiGra = gra;
 		bractwo.Potki = Enumerable.Range(0, 3).Select(i => new PotionII { name = new List<string> { "", "" },
@@ -308,7 +301,7 @@ public static class Program
 		Zgas(bractwo);
 
 		// Toasts: entry 0 is the message-centre sender, 1.. the viewers.
-		Lists(powiadomienia, 8, 11, 5);
+		Placeholders(powiadomienia, 11);
 		powiadomienia.downB = back; powiadomienia.cp_NewList = cpNew; powiadomienia.cp = centrum;
 		powiadomienia.Baza_youtuberow = Enumerable.Range(0, 6).Select(i => new BazaYoutuberow { nazwa = "YouTuber " + i, ikona = Tex("YouTuber " + i) }).ToList();
 		powiadomienia.time = 1.8f; powiadomienia.przesunY = 2;
@@ -331,7 +324,7 @@ public static class Program
 		wzor.SetActive(false);
 		GameObject eventSystem = go("EventSystem");
 
-		Lists(centrum, 13, 13, 8);
+		Placeholders(centrum, 13);
 		centrum.guiBack = back; centrum.guiUpBelka = belka; centrum.guiVideo = video;
 		centrum.ScrollPosition = rzedy.transform; centrum.EventSystem = eventSystem.transform;
 
@@ -356,7 +349,7 @@ public static class Program
 		skala.UIRect = (RectTransform)canvas.transform;
 		skala.UIRect.sizeDelta = new Vector2(854, 480);
 		skala.guir = new Rect(0, 0, 854, 480);
-		skala.tlo.name = "ScaleUI.tlo";
+		Placeholders(skala, 0);
 		skala.color = Color.white;
 
 		GameObject okno = Child(canvas, "AlertWindow");
