@@ -120,11 +120,7 @@ public class GUIBack : MonoBehaviour {
 			GUI.Box(GUI_R[4], (int)real_exp + " / " + max_exp, GUI_S[4]);
 			GUI.Box(GUI_R[5], string.Empty + dni, GUI_S[5]);
 		GUI.EndGroup();
-		// Powrot do menu, tylko gdy biuro jest w pelni widoczne
-		if(GUI.Button(GUI_R[11], string.Empty, GUI_S[11]) && GUI_C[6].a >= 1f)
-		{
-			Application.LoadLevel("Menu");
-		}
+		GUI.Box(GUI_R[11], string.Empty, GUI_S[11]);
 		
 		// Panele: kazdy rysowany, gdy jest otwarty
 		if(guiVideo.VideoList.Count > 0)
