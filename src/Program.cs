@@ -272,6 +272,7 @@ public static class Program
 		odpoczynek.guiBack = back; odpoczynek.guiKariera = kariera; odpoczynek.guiUpBelka = belka; odpoczynek.guiVideo = video; odpoczynek.guiFilm = film;
 		odpoczynek.centrumPowiadomien = centrum; odpoczynek.elemetyMask = maska; odpoczynek.TubeSteam = tube; odpoczynek.bractwoW = bractwo;
 		odpoczynek.NapisDown = Enumerable.Repeat("", 23).ToList();
+		odpoczynek.popSaldo = 100; // the day's opening balance: a new profile's coins (Register's DeleteSave); LoadGame sets a saved one
 		Zgas(odpoczynek);
 
 		Placeholders(miasto, 7);
