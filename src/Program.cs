@@ -166,9 +166,9 @@ public static class Program
 		Sklep sklep = go("Sklep").AddComponent<Sklep>();
 		BractwoW bractwo = go("BractwoW").AddComponent<BractwoW>();
 		Powiadomienia powiadomienia = go("Powiadomienia").AddComponent<Powiadomienia>();
+		LoadGame load = go("LoadGame").AddComponent<LoadGame>(); // starts before CentrumPowiadomien, which takes the loaded rows in its Start
 		CentrumPowiadomien centrum = go("CentrumPowiadomien").AddComponent<CentrumPowiadomien>();
 		CP_NewList cpNew = go("CP_NewList").AddComponent<CP_NewList>();
-		LoadGame load = go("LoadGame").AddComponent<LoadGame>();
 
 		Placeholders(back, 16);
 		back.guiFilm = film; back.guiVideo = video; back.guiUpBelka = belka; back.guiGra = gra; back.tubeStim = tube;
