@@ -9,14 +9,22 @@ public class OfficeTests
 {
 	// A first launch typed as a player would: the language picker, the Menu's start, the notice closed, New game,
 	// the seven captions, then the form (name, gender, avatar, difficulty) and Register.
-	static GUIBack NowyGracz()
+	internal static GUIBack NowyGracz()
 	{
 		Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Directory.CreateTempSubdirectory().FullName);
 		Player.Reset();
 		Program.Scenes();
 		Player.Load(0);
 		Player.Do("wait 1");
-		foreach (string krok in new[] { "SelectLanguages.GUI_S[5]", "Menu.GUI_S[2]", "OknoKomMenu.GUI_S[3]", "Menu.GUI_S[4]" })
+		Klik("SelectLanguages.GUI_S[5]");
+		Player.Do("wait 3");
+		return Rejestracja();
+	}
+
+	// From the Menu (the picker done): its start, the notice closed, New game, the captions, the form and Register.
+	internal static GUIBack Rejestracja()
+	{
+		foreach (string krok in new[] { "Menu.GUI_S[2]", "OknoKomMenu.GUI_S[3]", "Menu.GUI_S[4]" })
 		{
 			Klik(krok);
 			Player.Do("wait 3");
@@ -44,15 +52,15 @@ public class OfficeTests
 	}
 
 	// The number of the control drawn in that style, once it shows (animations bring controls in over a few seconds).
-	static int Nr(string style)
+	internal static int Nr(string style)
 	{
 		for (int i = 0; i < 300 && !Player.Controls.Any(c => c.Style == style && c.Kind != "Box"); i++)
 			Player.Frame();
 		return Player.Controls.First(c => c.Style == style && c.Kind != "Box").Number;
 	}
 
-	static void Klik(string style) { Player.Do("click " + Nr(style)); }
-	static string[] Teksty(string prefix) { return Player.Controls.Where(c => c.Style.StartsWith(prefix)).Select(c => c.Text).ToArray(); }
+	internal static void Klik(string style) { Player.Do("click " + Nr(style)); }
+	internal static string[] Teksty(string prefix) { return Player.Controls.Where(c => c.Style.StartsWith(prefix)).Select(c => c.Text).ToArray(); }
 
 	[Fact]
 	public void OfficeShowsTheNewProfile()
