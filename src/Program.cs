@@ -336,7 +336,7 @@ public static class Program
 		load.guiBack = back; load.guiKariera = kariera; load.guiUpBelka = belka; load.guiVideo = video; load.centrumPowiadomien = centrum;
 		load.odpoczynek = odpoczynek; load.elemetyMask = maska; load.cp_NewList = cpNew; load.TubeSteam = tube; load.guiFilm = film; load.bractwoW = bractwo;
 		load.Avatars = Enumerable.Range(1, 9).Select(i => Tex("Avatar " + i)).ToArray();
-		load.AvatarsWiadomosc = new List<Texture2D> { Tex("Listy") };
+		load.AvatarsWiadomosc = powiadomienia.Baza_youtuberow.Select(y => y.ikona).Append(Tex("Listy")).ToList(); // the viewers' pictures, then the letters'
 		load.GO = wzor; load.Powiadomienia = rzedy.transform;
 
 		Overlay();
