@@ -105,4 +105,127 @@ public class SaveTests
 		Assert.Empty(Wiadomosci());
 		Assert.Empty(Player.Errors);
 	}
+
+	// Rules: the level-up at the rest, by difficulty: a full bar (60 at first) gives a level, a skill point and the next
+	// level's bar, 70, 85 or 100 at difficulty 0, 1 or 2; a bar short of full gives nothing.
+	[Theory]
+	[InlineData(0, 60f, 1, 70)]
+	[InlineData(1, 60f, 1, 85)]
+	[InlineData(2, 60f, 1, 100)]
+	[InlineData(0, 59f, 0, 60)]
+	public void RestLevelsUpByDifficulty(int poziom, float exp, int lvl, int prog)
+	{
+		GUIBack back = NowyGracz();
+		PlayerPrefs.SetInt("Poziom", poziom);
+		back.now_ener = exp - 5;
+		back.NowyLvlExp = 5;
+		Odpocznij();
+		Assert.Equal(new[] { "Languages 480 " + lvl }, Teksty("Odpoczynek.GUI_S[3]"));
+		Assert.Equal(prog, back.max_ener);
+		Assert.Equal(lvl, Obiekt<GUIKariera>("GUIKariera").PunktyExpa);
+		Assert.Equal(new[] { lvl, prog, lvl }, new[] { "LvLDoswiadczenie_##", "Max_Ener_##", "Punkty_Expa_##" }.Select(PlayerPrefs.GetInt));
+	}
+
+	// Rules: each part's state at the rest comes back through Load.
+	static T PoWczytaniu<T>(Func<T> stan)
+	{
+		Odpocznij();
+		Dalej();
+		T przed = stan();
+		Wczytaj();
+		Assert.Equal(przed, stan());
+		Assert.Empty(Player.Errors);
+		return przed;
+	}
+
+	[Fact]
+	public void LoadKeepsTheProfileTheCareerAndTheFlags()
+	{
+		GUIBack back = NowyGracz();
+		back.suby = 150;
+		back.filmy = 4;
+		back.WszystkiWyswietlenia = 1234;
+		back.ZarobionoWSumia = 56;
+		back.now_ener = 30;
+		back.List_100_subow = true;
+		ElemetyMask maska = Obiekt<ElemetyMask>("ElemetyMask");
+		maska.IndexExp_Filmy[0].IndexColor = maska.IndexExp_Gry[3].IndexColor = maska.IndexExp_Inne[1].IndexColor = Color.white;
+		Obiekt<GUIKariera>("GUIKariera").PunktyExpa = 2;
+		GUIUpBelka belka = Obiekt<GUIUpBelka>("GUIUpBelka");
+		belka.VlogiH = belka.GryH = 1;
+		string[] stan = PoWczytaniu(() =>
+		{
+			GUIBack b = Obiekt<GUIBack>("GUIBack");
+			ElemetyMask m = Obiekt<ElemetyMask>("ElemetyMask");
+			GUIUpBelka g = Obiekt<GUIUpBelka>("GUIUpBelka");
+			return new object[] { b.monety, b.suby, b.dni, b.filmy, b.WszystkiWyswietlenia, b.ZarobionoWSumia, b.now_ener, b.max_ener, b.List_100_subow,
+				Obiekt<TubeStim>("TubeStim").partnershipON, Obiekt<GUIKariera>("GUIKariera").PunktyExpa, g.karieraH, g.VlogiH, g.GryH,
+				string.Concat(m.IndexExp_Filmy.Concat(m.IndexExp_Inne).Concat(m.IndexExp_Gry).Select(e => e.IndexColor.a >= 1 ? 1 : 0)) }
+				.Select(o => "" + o).ToArray();
+		});
+		Assert.Equal(new[] { "95", "150", "2", "4", "1234", "56", "30", "60", "True", "True", "2", "1", "1", "1", "10000000000100000010000000" }, stan);
+		Assert.Equal(new[] { "Ala", "95", "150", "8 / 8", "2" }, Teksty("GUIBack.GUI_S[").Where(t => t != "").ToArray());
+	}
+
+	[Fact]
+	public void LoadKeepsVideosWithCommentsInterestsCountersAndTagProposals()
+	{
+		NowyGracz();
+		NagrajGre();
+		Player.Do("wait 60");
+		GUIVideo video = Obiekt<GUIVideo>("GUIVideo");
+		video.VideoList[0].Komentarze.Add(new SzablonKomentarze { ID_uzytkownik = 3, ID_Opinia = 120, lapki = 7 });
+		GUIFilm film = Obiekt<GUIFilm>("GUIFilm");
+		film.vlogi.ProsteVlogiLoncznie = 1; film.vlogi.CodzienneVlogiLoncznie = 2; film.tagi.Tag_InnyTagLocznie = 3;
+		film.tagi.Tag_WlasnyTagLoncznie = 4; film.sport.FilmyKulinarneLoncznie = 5;
+		film.recordVlogInterest = new List<float> { 0, 10, 20, 30, 40, 50 };
+		film.tagi.propozycjaNagraniaTagu = true;
+		Player.Do("wait 1");
+		Assert.Single(film.tagi.Proponowane_NagrajTag);
+		PoWczytaniu(() =>
+		{
+			GUIVideo v = Obiekt<GUIVideo>("GUIVideo");
+			GUIFilm f = Obiekt<GUIFilm>("GUIFilm");
+			return string.Join(";", v.VideoList.Select(w => string.Join(",", w.name, w.TextRenderer, w.kategoria, w.IdTextKategoria, w.Lsuby, w.SMonety, w.IDColorIcon,
+					w.IdOdcinka, w.komentarze, string.Join("/", w.Komentarze.Select(k => k.ID_uzytkownik + " " + k.ID_Opinia + " " + k.lapki)))))
+				+ ";" + string.Join(",", f.recordVlogInterest) + ";" + string.Join(",", f.vlogi.ProsteVlogiLoncznie, f.vlogi.CodzienneVlogiLoncznie,
+					f.tagi.Tag_InnyTagLocznie, f.tagi.Tag_WlasnyTagLoncznie, f.sport.FilmyKulinarneLoncznie, v.NagraneGry, v.NagraneVlogi, v.firstVideo)
+				+ ";" + string.Join(",", f.tagi.Proponowane_NagrajTag.Select(p => p.Tytul + " " + p.IdTitle + " " + p.OdKogo));
+		});
+		Assert.Contains("3 120 7", string.Join("/", Obiekt<GUIVideo>("GUIVideo").VideoList[0].Komentarze.Select(k => k.ID_uzytkownik + " " + k.ID_Opinia + " " + k.lapki)));
+	}
+
+	// The letter on the first video (template 1), a tag proposal's letter (template 3, with its title and sender) and a
+	// viewer's notice (type 0, with the viewer's picture) as Powiadomienia posts it.
+	[Fact]
+	public void LoadKeepsMessagesOfEveryKind()
+	{
+		NowyGracz();
+		NagrajGre();
+		Player.Do("wait 60");
+		Obiekt<GUIFilm>("GUIFilm").tagi.propozycjaNagraniaTagu = true;
+		Player.Do("wait 1");
+		BazaYoutuberow widz = Obiekt<Powiadomienia>("Powiadomienia").Baza_youtuberow[2];
+		Obiekt<CP_NewList>("CP_NewList").Powiadomienie(widz.nazwa, widz.ikona, false, 7);
+		string[] wiadomosci = PoWczytaniu(() => Wiadomosci().Concat(Obiekt<CentrumPowiadomien>("CentrumPowiadomien").Wiadomosci
+			.Select(w => string.Join("|", w.IdTypListu, w.Uzytkownik, w.Avatar.name, w.Like, w.suby, w.text))).ToArray());
+		Assert.Equal(new[] { "Listy|Languages 74|Languages 75|Languages 76", "Listy|Languages 268|Languages 75|Languages 76",
+			"YouTuber 2|Languages 73|Languages 66 YouTuber 2|Languages 687 Languages 69" }, wiadomosci.Take(3));
+	}
+
+	[Fact]
+	public void LoadKeepsTheGuild()
+	{
+		NowyGracz();
+		BractwoW bractwo = Obiekt<BractwoW>("BractwoW");
+		bractwo.IleRazKupiono = 2;
+		bractwo.ZdolnosciBractwa[1].Zdobyta = true;
+		bractwo.ZdolnosciBractwa[1].KtoryRaz = 2;
+		PoWczytaniu(() =>
+		{
+			BractwoW b = Obiekt<BractwoW>("BractwoW");
+			return b.IleRazKupiono + ";" + string.Join(",", b.ZdolnosciBractwa.Select(z => z.Zdobyta + " " + z.KtoryRaz));
+		});
+		Assert.Equal(2, Obiekt<BractwoW>("BractwoW").ZdolnosciBractwa[1].KtoryRaz);
+	}
 }
