@@ -516,9 +516,8 @@ public class BractwoW : MonoBehaviour
                     {
                         if (AnimPotion == false)
                         {
-                            // Potion IDs 4..9 map to skill indexes 0..5, the same order as
-                            // IdPakietGD - 1.
-                            IdZdolnosci = ID_Pakietu - 4;
+                            // The skill checked above: set and potion chosen, 0..5.
+                            IdZdolnosci = IdPakietGD - 1;
                             AnimPotion = true;
                         }
                     }
@@ -1480,24 +1479,19 @@ public class BractwoW : MonoBehaviour
         {
 			// Level 3 gives 12 - 6 = 6, down from the base 12.
 			guiBack.guiFilm.Public = (12 - (ZdolnosciBractwa[0].KtoryRaz * 2));
-            guiGra.TubeSteam.Public = 12 - (ZdolnosciBractwa[0].KtoryRaz * 2);
 		}
 		else
 		{
 			guiBack.guiFilm.Public = 12;
-            guiGra.TubeSteam.Public = 12;
         }
 		//-----------------
 
-		if (ZdolnosciBractwa[0].Zdobyta == true)
+		if (ZdolnosciBractwa[1].Zdobyta == true)
 		{
-			guiBack.guiFilm.Public = (12 - (ZdolnosciBractwa[0].KtoryRaz * 2));
-
-            guiGra.TubeSteam.Public = 12 - (ZdolnosciBractwa[0].KtoryRaz * 2);
+            guiGra.TubeSteam.Public = 12 - (ZdolnosciBractwa[1].KtoryRaz * 2);
 		}
 		else
 		{
-			guiBack.guiFilm.Public = 12;
             guiGra.TubeSteam.Public = 12;
         }
 		//------------------
