@@ -326,6 +326,8 @@ public class BractwoW : MonoBehaviour
                         // Odejmuje z Odpoczynek.cs
                         odpoczynek.bractwo = odpoczynek.bractwo - CenaBarctwa;
 
+                        // Paid: a second tap while the panel slides away charges nothing.
+                        GUI_S[4].normal.background = GUI_S[4].onFocused.background;
                         AnimOnPotion = true;
                     }
                 }
