@@ -152,6 +152,8 @@ public class GUIBack : MonoBehaviour {
 		if(comments.On)
 			comments.SGUI();
 		powiadomienia.SGUI();
+		if(guiGra.oknoKomunikatu.Stop)
+			guiGra.oknoKomunikatu.SGUI();
 		
 		// Komunikat
 		if(AnimKomunikat)

@@ -202,6 +202,7 @@ public static class Program
 		Zgas(gra);
 
 		Lists(okno, 11, 7, 7);
+		okno.guiGra = gra;
 		okno.GUI_R[0] = new Rect(0, 480, 0, 0);
 		okno.GUI_C[6] = new Color(1, 1, 1, 0);
 
