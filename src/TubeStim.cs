@@ -2738,9 +2738,8 @@ public class TubeStim : MonoBehaviour
             guiBack.GUI_C[6] = new Color(guiBack.GUI_C[6].r, guiBack.GUI_C[6].g, guiBack.GUI_C[6].b, 1);
             guiBack.GUI_S[11].normal.textColor = new Color(guiBack.GUI_S[11].normal.textColor.r, guiBack.GUI_S[11].normal.textColor.g, guiBack.GUI_S[11].normal.textColor.b, 1);
 
-            // Index 4 of guiUpBelka is set from stored rect 3, unlike the neighbouring lines that
-            // pair equal indices.
-            guiUpBelka.GUI_R[3 + 1] = guiUpBelka.GUI_RS[3];
+            // The Games button (rect 4, slid by AnimDrzewko) goes back to its own rest position.
+            guiUpBelka.GUI_R[3 + 1] = guiUpBelka.GUI_RS[3 + 1];
             guiUpBelka.GUI_S[2].normal.textColor = new Color(guiUpBelka.GUI_S[2].normal.textColor.r, guiUpBelka.GUI_S[2].normal.textColor.g, guiUpBelka.GUI_S[2].normal.textColor.b, 1);
             guiUpBelka.GUI_S[3].normal.textColor = new Color(guiUpBelka.GUI_S[3].normal.textColor.r, guiUpBelka.GUI_S[3].normal.textColor.g, guiUpBelka.GUI_S[3].normal.textColor.b, 1);
             guiUpBelka.GUI_S[4].normal.textColor = new Color(guiUpBelka.GUI_S[3].normal.textColor.r, guiUpBelka.GUI_S[3].normal.textColor.g, guiUpBelka.GUI_S[3].normal.textColor.b, 1);
