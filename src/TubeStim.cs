@@ -1164,15 +1164,13 @@ public class TubeStim : MonoBehaviour
 
         Rec = Random.Range(0, 4) + 3;
         Edit = Random.Range(0, 5) + 3;
-        ListaRenderingu[ID_Gry].GranaPrzez += Random.Range(15, 31);
+        ListaRenderingu[guiGra.IDGry].GranaPrzez += Random.Range(15, 31);
 
         guiVideo.Rec = Rec;
         guiVideo.Edit = Edit;
         guiVideo.Public = Public;
         guiVideo.Vlog = false;
         guiVideo.Game = true;
-        // The name and counters use guiGra.IDGry, while the play time above uses ID_Gry. Both are
-        // expected to hold the same game here.
         guiVideo.Nazwa = string.Empty + LG_Script.TextString[128] + " " + ListaRenderingu[guiGra.IDGry].Nazwa + " #" + (ListaRenderingu[guiGra.IDGry].NagranoRazy + 1);
         guiVideo.Kategoria = ListaRenderingu[guiGra.IDGry].NazwaKategorii;
         guiVideo.NewVideo = true;
@@ -1614,7 +1612,7 @@ public class TubeStim : MonoBehaviour
 
         Rec = Random.Range(0, 4) + 3;
         Edit = Random.Range(0, 5) + 3;
-        ListaRenderingu[ID_Gry].GranaPrzez += Random.Range(15, 31);
+        ListaRenderingu[guiGra.IDGry].GranaPrzez += Random.Range(15, 31);
 
         guiVideo.Rec = Rec;
         guiVideo.Edit = Edit;
