@@ -150,4 +150,33 @@ public class GamesTests
 		Assert.Equal(new[] { "Languages 38", "Languages 38", "Languages 38" }, Sloty());
 		Assert.Empty(Player.Errors);
 	}
+
+	// The games skill owned, as buying it leaves it: slots 2 and 3 open.
+	static void Sloty23() { Obiekt<ElemetyMask>("ElemetyMask").IndexExp_Gry[3].IndexColor = Color.white; }
+
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void AnotherEpisodeAddsPlayTimeToTheSlotsOwnGame(bool ostatni)
+	{
+		NowyGracz();
+		Sloty23();
+		TubeStim tube = Obiekt<TubeStim>("TubeStim");
+		Nagraj("Gra 1.1", 1);
+		Nagraj("Gra 1.2", 2);
+		int czas1 = tube.ListaRenderingu[1].GranaPrzez, czas2 = tube.ListaRenderingu[2].GranaPrzez;
+		Gry();
+		if (ostatni)
+		{
+			Klik("GUIGra.GUI_S[7]");
+			Player.Do("wait 1");
+			Klik("OknoKomunikatu.GUI_S[4]");
+		}
+		else
+			Klik("GUIGra.GUI_S[8]");
+		Player.Do("wait 2");
+		Assert.Equal("Languages 128 Gra 1.1 #2", Filmy().Last());
+		Assert.InRange(tube.ListaRenderingu[1].GranaPrzez - czas1, 15, 30);
+		Assert.Equal(czas2, tube.ListaRenderingu[2].GranaPrzez);
+	}
 }
