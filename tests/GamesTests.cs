@@ -179,4 +179,60 @@ public class GamesTests
 		Assert.InRange(tube.ListaRenderingu[1].GranaPrzez - czas1, 15, 30);
 		Assert.Equal(czas2, tube.ListaRenderingu[2].GranaPrzez);
 	}
+
+	[Fact]
+	public void PriceCheckLetsThePlayerSpendExactlyTheCoinsHeHas()
+	{
+		GUIBack back = NowyGracz();
+		Sklep();
+		Wybierz("Gra 1.2");
+		back.monety = 59;
+		Player.Frame();
+		Assert.Equal(new[] { "Languages 135" }, Teksty("TubeStim.GUI_S[11]"));
+		back.monety = 60;
+		Player.Frame();
+		Assert.Equal(new[] { "Languages 123" }, Teksty("TubeStim.GUI_S[11]"));
+	}
+
+	[Fact]
+	public void AFinishedSimpleGameRecordsAgainWithoutPayingTwice()
+	{
+		GUIBack back = NowyGracz();
+		Nagraj("Gra 1.1", 1);
+		Gry();
+		Klik("GUIGra.GUI_S[7]");
+		Player.Do("wait 1");
+		Klik("OknoKomunikatu.GUI_S[4]");
+		Player.Do("wait 2");
+		Sklep();
+		Wybierz("Gra 1.1");
+		Assert.Equal(new[] { "Languages 150" }, Teksty("TubeStim.GUI_S[11]"));
+		Wybor();
+		Klik("TubeStim.GUI_S[16]");
+		Player.Do("wait 2");
+		Assert.Equal("Languages 128 Gra 1.1 #3", Filmy().Last());
+		Assert.Equal(70, back.monety);
+	}
+
+	[Fact]
+	public void ABusySlotNeedsEnergyAndFewerThanThreeVideos()
+	{
+		GUIBack back = NowyGracz();
+		Nagraj("Gra 1.1", 1);
+		for (int i = 0; i < 2; i++)
+		{
+			Gry();
+			Klik("GUIGra.GUI_S[8]");
+			Player.Do("wait 2");
+		}
+		Gry();
+		Klik("GUIGra.GUI_S[8]");
+		Assert.Equal("Languages 40", Komunikat());
+		back.real_exp = 1;
+		Klik("GUIGra.GUI_S[7]");
+		Assert.Equal("Languages 39", Komunikat());
+		Player.Do("wait 1");
+		Assert.Empty(Teksty("OknoKomunikatu."));
+		Assert.Equal(3, Obiekt<GUIVideo>("GUIVideo").VideoList.Count);
+	}
 }
