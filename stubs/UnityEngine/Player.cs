@@ -31,7 +31,7 @@ namespace UnityEngine
 		internal static int click, pendingLevel = -1;
 		internal static float levelLoadTime;
 		static List<MonoBehaviour> toAwake;
-		static HashSet<KeyCode> keysNext = new HashSet<KeyCode>(), upNext = new HashSet<KeyCode>();
+		static HashSet<KeyCode> keysNext = new HashSet<KeyCode>(), upNext = new HashSet<KeyCode>(), holdNext = new HashSet<KeyCode>();
 		static int nextClick;
 		static Dictionary<int, string> nextTyped = new Dictionary<int, string>();
 
@@ -121,10 +121,11 @@ namespace UnityEngine
 		{
 			Time.time += Time.step;
 			Input.down = keysNext;
-			Input.held = new HashSet<KeyCode>(keysNext);
-			Input.up = upNext;
-			upNext = keysNext;
+			Input.held = new HashSet<KeyCode>(keysNext.Union(holdNext));
+			Input.up = new HashSet<KeyCode>(upNext.Except(Input.held));
+			upNext = Input.held;
 			keysNext = new HashSet<KeyCode>();
+			holdNext = new HashSet<KeyCode>();
 			click = nextClick;
 			nextClick = 0;
 			typed = nextTyped;
@@ -182,6 +183,18 @@ namespace UnityEngine
 					keysNext.Add((KeyCode)Enum.Parse(typeof(KeyCode), p[1], true));
 					Frames(2);
 					break;
+				case "drag":
+					// A finger put down at (X1,Y1), slid to (X2,Y2) over a third of a second and lifted (screen points
+					// from the top left, as GUI rects; Input.mousePosition counts y from the bottom, as Unity's).
+					float[] d = p.Skip(1).SelectMany(a => a.Split(' ')).Select(a => float.Parse(a, CultureInfo.InvariantCulture)).ToArray();
+					for (int i = 0; i <= 10; i++)
+					{
+						Input.mousePosition = new Vector3(d[0] + (d[2] - d[0]) * i / 10f, Screen.height - (d[1] + (d[3] - d[1]) * i / 10f), 0);
+						(i == 0 ? keysNext : holdNext).Add(KeyCode.Mouse0);
+						Frame();
+					}
+					Frame();
+					break;
 				case "press":
 					GameObject o = GameObject.Find(command.Trim().Substring(6));
 					UI.Button button = o == null ? null : o.GetComponent<UI.Button>();
@@ -199,7 +212,7 @@ namespace UnityEngine
 					PlayerPrefs.Save();
 					return false;
 				default:
-					Out.WriteLine("Commands: show, click N, type N TEXT, key NAME, press OBJECT, wait SECONDS, prefs, quit");
+					Out.WriteLine("Commands: show, click N, type N TEXT, key NAME, drag X1 Y1 X2 Y2, press OBJECT, wait SECONDS, prefs, quit");
 					break;
 			}
 			return true;
@@ -229,6 +242,7 @@ namespace UnityEngine
 			nextTyped.Clear();
 			keysNext.Clear();
 			upNext.Clear();
+			holdNext.Clear();
 			Input.down.Clear(); Input.held.Clear(); Input.up.Clear();
 			Time.time = 0;
 			GUI.backgroundColor = new Color(1, 1, 1, 1);
