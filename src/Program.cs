@@ -264,13 +264,17 @@ public static class Program
 		Lists(kariera, 14, 14, 8);
 		kariera.MaskGUI = maska; kariera.lockElement = lockElement; kariera.guiBack = back; kariera.guiUpBelka = belka; kariera.guiAnimDrzewko = drzewko; kariera.guiVideo = video;
 		Zgas(kariera);
+		// The list the player drags (GUI_R[0]); a new profile's points buy the first film and game skills and one more.
+		kariera.GUI_R[0] = new Rect(20, 60, 480, 400);
+		kariera.PunktyExpa = 4;
 
-		// Skill tree: 10 film, 5 other, 11 game skills, one point each; those with a requirement start locked (as LockElement computes).
+		// Skill tree: 10 film, 5 other, 11 game skills, the first of a group 1 point, the others 2; those with a requirement
+		// start locked (as LockElement computes).
 		Lists(maska, 1, 3, 3);
 		maska.guiKariera = kariera;
 		Func<string, int, List<SzablonIndexExp>> drzewo = (nazwa, n) => Enumerable.Range(0, n).Select(i => new SzablonIndexExp {
 			IndexGUIStyle = new GUIStyle { name = "ElemetyMask." + nazwa + "[" + i + "]" }, IndexColor = new Color(1, 1, 1, 0.5f),
-			Lock = i > 0 || nazwa == "IndexExp_Inne", WymaganePunkty = 1 }).ToList();
+			Lock = i > 0 || nazwa == "IndexExp_Inne", WymaganePunkty = i == 0 ? 1 : 2 }).ToList();
 		maska.IndexExp_Filmy = drzewo("IndexExp_Filmy", 10);
 		maska.IndexExp_Inne = drzewo("IndexExp_Inne", 5);
 		maska.IndexExp_Gry = drzewo("IndexExp_Gry", 11);
