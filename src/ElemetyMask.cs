@@ -774,8 +774,7 @@ public class ElemetyMask : MonoBehaviour {
 
 		}
 		
-		// Starts with the first film skill selected, the same as clicking it, except that
-		// guiKariera.BuyExp is not set here.
+		// Starts with the first film skill selected, the same as clicking it.
 		Wymaganie.Clear();
 			
 			InputPosition = new Vector2(IndexExp_Filmy[0].IndexRect.x,IndexExp_Filmy[0].IndexRect.y);
@@ -783,7 +782,7 @@ public class ElemetyMask : MonoBehaviour {
 			IdKategoria = 0;
 			IdElementY = 0;
 			NameWybrane = "" + IndexExp_Filmy[0].IndexName;
-			
+			guiKariera.BuyExp = IndexExp_Filmy[IdElementY].WymaganePunkty;
 			guiKariera.Opis = LG_Script.TextKariera[0];
 			// Anim starts true while GUIPosition is still its default, so the highlight glides in
 			// from there to the first skill.
