@@ -584,6 +584,7 @@ public class GUIKariera : MonoBehaviour
 			guiAnimDrzewko.etapKariera = 0;
 			MaskGUI.IdKategoria = 0;
 			MaskGUI.IdElementY = 0;
+			MaskGUI.Wymaganie.Clear();
 			MaskGUI.NameWybrane = string.Empty + MaskGUI.IndexExp_Filmy[0].IndexName;
 			
 			BuyExp = MaskGUI.IndexExp_Filmy[MaskGUI.IdElementY].WymaganePunkty;
