@@ -26,6 +26,7 @@ public class GamesTests
 		Player.Do("wait 2");
 	}
 
+	static string[] Teksty(string prefix) { return Player.Controls.Where(c => c.Style.StartsWith(prefix)).Select(c => c.Text).ToArray(); }
 	static string[] Filmy() { return Teksty("GUIVideo.GUI_S[0]"); }
 	static string Komunikat() { return Teksty("GUIBack.GUI_S[13]").Single(); }
 
@@ -131,8 +132,8 @@ public class GamesTests
 		Assert.Equal(new[] { "Languages 130" }, Teksty("GUIGra.GUI_S[2]"));
 		Klik("TubeStim.GUI_S[21]");
 		Player.Do("wait 2");
-		// The points of three level-ups buy the games skills 0, 1 and 3 (1 unlocks with 0, 3 with 1).
-		Obiekt<GUIKariera>("GUIKariera").PunktyExpa = 3;
+		// Points from level-ups buy the games skills 0, 1 and 3 (1 + 2 + 2; 1 unlocks with 0, 3 with 1).
+		Obiekt<GUIKariera>("GUIKariera").PunktyExpa = 5;
 		Klik("GUIUpBelka.GUI_S[2]");
 		Player.Do("wait 3");
 		foreach (int i in new[] { 0, 1, 3 })

@@ -52,7 +52,7 @@ public class OfficeTests
 	}
 
 	internal static void Klik(string style) { Player.Do("click " + Nr(style)); }
-	internal static string[] Teksty(string prefix) { return Player.Controls.Where(c => c.Style.StartsWith(prefix)).Select(c => c.Text).ToArray(); }
+	static string[] Teksty(string prefix) { return Player.Controls.Where(c => c.Style.StartsWith(prefix)).Select(c => c.Text).ToArray(); }
 
 	[Fact]
 	public void OfficeShowsTheNewProfile()
