@@ -148,6 +148,8 @@ public class GUIBack : MonoBehaviour {
 		if(comments.On)
 			comments.SGUI();
 		powiadomienia.SGUI();
+		if(guiGra.oknoKomunikatu.Stop)
+			guiGra.oknoKomunikatu.SGUI();
 		
 		// Komunikat
 		if(AnimKomunikat)
