@@ -79,14 +79,25 @@ public class SaveTests
 		NowyGracz();
 		NagrajGre();
 		Player.Do("wait 60");
+		// Career: the first film skill bought (the vlogs' button comes on the top bar), then back to the office.
+		Klik("GUIUpBelka.GUI_S[2]");
+		Player.Do("wait 3");
+		Klik("ElemetyMask.GUI_S[2]");
+		Klik("GUIKariera.GUI_S[11]");
+		Player.Do("wait 3");
 		Odpocznij();
 		Dalej();
-		string[] biuro = Teksty("GUIBack.").Concat(Teksty("GUIVideo.")).ToArray(), wiadomosci = Wiadomosci();
+		// The top bar without its unread count (GUI_S[9]: the save leaves it out, so a loaded game starts with none unread).
+		Func<string[]> widok = () => Teksty("GUIBack.").Concat(Teksty("GUIVideo.")).Concat(Player.Controls.Where(c => c.Style.StartsWith("GUIUpBelka.") && c.Style != "GUIUpBelka.GUI_S[9]").Select(c => c.Kind + c.Text)).ToArray();
+		string[] biuro = widok(), wiadomosci = Wiadomosci();
 		Assert.Contains("Languages 128 Gra 1.1 #1", biuro);
 		Assert.Single(wiadomosci);
 		Wczytaj();
-		Assert.Equal(biuro, Teksty("GUIBack.").Concat(Teksty("GUIVideo.")));
+		Assert.Equal(biuro, widok());
 		Assert.Equal(wiadomosci, Wiadomosci());
+		Klik("GUIUpBelka.GUI_S[2]");
+		Player.Do("wait 3");
+		Assert.Equal(new[] { "Languages 31", "Languages 28: 3" }, Teksty("ElemetyMask.GUI_S[2]").Concat(Teksty("GUIKariera.GUI_S[12]")));
 		Assert.Empty(Player.Errors);
 	}
 
@@ -119,11 +130,12 @@ public class SaveTests
 		PlayerPrefs.SetInt("Poziom", poziom);
 		back.now_ener = exp - 5;
 		back.NowyLvlExp = 5;
+		int punkty = Obiekt<GUIKariera>("GUIKariera").PunktyExpa + lvl;
 		Odpocznij();
 		Assert.Equal(new[] { "Languages 480 " + lvl }, Teksty("Odpoczynek.GUI_S[3]"));
 		Assert.Equal(prog, back.max_ener);
-		Assert.Equal(lvl, Obiekt<GUIKariera>("GUIKariera").PunktyExpa);
-		Assert.Equal(new[] { lvl, prog, lvl }, new[] { "LvLDoswiadczenie_##", "Max_Ener_##", "Punkty_Expa_##" }.Select(PlayerPrefs.GetInt));
+		Assert.Equal(punkty, Obiekt<GUIKariera>("GUIKariera").PunktyExpa);
+		Assert.Equal(new[] { lvl, prog, punkty }, new[] { "LvLDoswiadczenie_##", "Max_Ener_##", "Punkty_Expa_##" }.Select(PlayerPrefs.GetInt));
 	}
 
 	// Rules: each part's state at the rest comes back through Load.
