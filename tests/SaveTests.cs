@@ -240,4 +240,24 @@ public class SaveTests
 		});
 		Assert.Equal(2, Obiekt<BractwoW>("BractwoW").ZdolnosciBractwa[1].KtoryRaz);
 	}
+
+	// TubeStim saves its own part when the rest asks it to (its Save) and loads it when LoadGame asks (its Load): the
+	// Games screen's slot and the shop's bought game and slot interest come back.
+	[Fact]
+	public void LoadKeepsTheGamesSlotsAndShop()
+	{
+		NowyGracz();
+		NagrajGre();
+		Player.Do("wait 60");
+		PoWczytaniu(() =>
+		{
+			TubeStim tube = Obiekt<TubeStim>("TubeStim");
+			GUIGra gra = Obiekt<GUIGra>("GUIGra");
+			return string.Join(";", tube.ListaRenderingu.Select(g => g.Nazwa + " " + g.NagranoRazy + " " + g.GranaPrzez + " " + g.Koniec + " " + g.Buy))
+				+ ";" + string.Join(",", tube.recordSlotInterest) + ";" + string.Join(",", gra.ID1_Nagrywane, gra.Slot_2_On, gra.ID2_Nagrywane, gra.Slot_3_On, gra.ID3_Nagrywane);
+		});
+		Klik("GUIUpBelka.GUI_S[4]");
+		Player.Do("wait 3");
+		Assert.Equal(new[] { "Languages 131 1 - Languages 133 Gra 1.1 #2" }, Teksty("GUIGra.GUI_S[5]"));
+	}
 }
