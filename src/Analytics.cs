@@ -117,6 +117,7 @@ public class Analytics : MonoBehaviour
             }
             else if (BazaDanych.Error == "IdGame has been created!")
             {
+                File.WriteAllText(lokalizacjaPlikuGlownego, KeyGenerate);
                 etapCreateIdGame = 3;
             }
             else if (BazaDanych.Error == "Error: couldn't connect to host")
