@@ -1,0 +1,150 @@
+// Issue 12: Analytics and AnalyticsBase (scene "Menu") and DeleteDame (game scene) against the stats server stand-in,
+// and the game scene's uGUI overlay (Alert, AdSnake).
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+public class StatsTests : IDisposable
+{
+	// HttpClient reads http_proxy once, at the process's first request: every test goes through this port.
+	static int port;
+
+	[ModuleInitializer]
+	internal static void PointTheGameAtTheStandIn()
+	{
+		TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+		free.Start();
+		port = ((IPEndPoint)free.LocalEndpoint).Port;
+		free.Stop();
+		Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
+	}
+
+	readonly string device = Directory.CreateTempSubdirectory().FullName, serverData = Directory.CreateTempSubdirectory().FullName;
+	readonly StringWriter output = new StringWriter();
+	TcpListener server;
+
+	public StatsTests()
+	{
+		Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", device);
+		Player.Out = output;
+	}
+
+	public void Dispose()
+	{
+		if (server != null) server.Stop();
+		Player.Out = Console.Out;
+	}
+
+	void Server(string switchValue)
+	{
+		if (server != null) server.Stop();
+		server = StatsServer.Start(port, switchValue, serverData);
+	}
+
+	// A start of the game on this device (after a quit, which saves the prefs).
+	static void Start(string scene)
+	{
+		Player.Reset();
+		Program.Scenes();
+		Player.Load(scene);
+	}
+
+	// Frames until the requests in flight have come back.
+	static void Until(Func<bool> done)
+	{
+		for (int i = 0; i < 500 && !done(); i++)
+		{
+			Player.Frame();
+			Thread.Sleep(10);
+		}
+		Assert.True(done());
+	}
+
+	string[] Stored(string file)
+	{
+		string path = Path.Combine(serverData, file);
+		return File.Exists(path) ? File.ReadAllLines(path) : new string[0];
+	}
+
+	int Said(string line)
+	{
+		return output.ToString().Split('\n').Count(l => l == line);
+	}
+
+	string IdFile { get { return Path.Combine(device, "IdGame.txt"); } }
+
+	[Fact]
+	public void FirstStartRegistersAnIdAndTheNextStartLogsInAndSendsTheLog()
+	{
+		Server("0");
+		Start("Menu");
+		Until(() => Said("Log Bralenix") == 1);
+		string id = File.ReadAllText(IdFile);
+		Assert.Equal(new[] { id }, Stored("ids.txt"));
+		Player.Do("quit");
+		Start("Menu");
+		Until(() => Said("Log Bralenix") == 2);
+		Assert.Equal(new[] { id }, Stored("ids.txt"));
+		Assert.EndsWith("\tsystem=andr\tid=" + id, Stored("log.txt")[1]);
+		Assert.Contains("Log Login to: " + id + "\n", output.ToString());
+		Assert.Contains("Log log 2 for " + id + "\n", output.ToString());
+		Assert.Empty(Player.Errors);
+	}
+
+	[Fact]
+	public void WithoutTheServerTheGameRunsOnThroughTheErrorPaths()
+	{
+		Start("Menu");
+		AnalyticsBase baza = GameObject.Find("Analytics").GetComponent<AnalyticsBase>();
+		Until(() => baza.Error.StartsWith("Error: "));
+		Assert.False(File.Exists(IdFile));
+		File.WriteAllText(IdFile, "a1B2c3D4e5");
+		Start("Menu");
+		Until(() => Said("Log Login to: a1B2c3D4e5") >= 2);
+		Assert.Equal(0, Said("Log Bralenix"));
+		Assert.Empty(Player.Errors);
+	}
+
+	[Fact]
+	public void TheIdIsTenCharactersFromTheListsAndDigits()
+	{
+		Start("Menu");
+		Analytics an = GameObject.Find("Analytics").GetComponent<Analytics>();
+		string znaki = string.Concat(an.Litery_male.Concat(an.Litery_duze).Concat(an.Znaki_Specjalne)) + "0123456789";
+		string wszystkie = "";
+		for (int i = 0; i < 100; i++)
+		{
+			an.Generate = true;
+			Player.Frame();
+			Assert.Equal(10, an.KeyGenerate.Length);
+			wszystkie += an.KeyGenerate;
+		}
+		Assert.All(wszystkie, c => Assert.Contains(c, znaki));
+		Assert.Contains(wszystkie, char.IsLower);
+		Assert.Contains(wszystkie, char.IsUpper);
+		Assert.Contains(wszystkie, char.IsDigit);
+		Assert.Contains(wszystkie, c => an.Znaki_Specjalne.Contains(c.ToString()));
+	}
+
+	[Fact]
+	public void ATakenIdIsDrawnAgainAndTheNewOneRegistered()
+	{
+		File.WriteAllText(Path.Combine(serverData, "ids.txt"), "taken\n");
+		Server("0");
+		Start("Menu");
+		Analytics an = GameObject.Find("Analytics").GetComponent<Analytics>();
+		Player.Frame();
+		an.Generate = false;
+		an.KeyGenerate = "taken";
+		Until(() => File.Exists(IdFile));
+		Assert.Equal(1, Said("Log A IdGame with this name already exists, please choose another one!"));
+		string id = File.ReadAllText(IdFile);
+		Assert.Equal(new[] { "taken", id }, Stored("ids.txt"));
+	}
+}
