@@ -380,6 +380,7 @@ public static class Program
 		usun.Alert = okno.transform;
 		usun.Delete1 = Child(canvas, "Delete1").transform;
 		usun.LinkServer = new List<string> { "http://stats-server.example/DeleteDame/test.php", "http://stats-server.example/DeleteDame/test.php", "http://stats-server.example/DeleteDame/test.php" };
+		usun.LinkNow = usun.LinkServer[0]; // the inspector's address, which DeleteDame.Start keeps before 10 o'clock
 	}
 
 	static GameObject Child(GameObject parent, string name)

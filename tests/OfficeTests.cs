@@ -9,7 +9,7 @@ public class OfficeTests
 {
 	// A first launch typed as a player would: the language picker, the Menu's start, the notice closed, New game,
 	// the seven captions, then the form (name, gender, avatar, difficulty) and Register.
-	static GUIBack NowyGracz()
+	internal static GUIBack NowyGracz()
 	{
 		Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Directory.CreateTempSubdirectory().FullName);
 		Player.Reset();

@@ -77,7 +77,12 @@ public class StatsTests : IDisposable
 		return output.ToString().Split('\n').Count(l => l == line);
 	}
 
-	string IdFile { get { return Path.Combine(device, "IdGame.txt"); } }
+	static string IdFile { get { return Path.Combine(Application.persistentDataPath, "IdGame.txt"); } }
+
+	static bool Shown(string name)
+	{
+		return GameObject.Find(name) != null;
+	}
 
 	[Fact]
 	public void FirstStartRegistersAnIdAndTheNextStartLogsInAndSendsTheLog()
@@ -98,16 +103,91 @@ public class StatsTests : IDisposable
 	}
 
 	[Fact]
+	public void TheSwitchShowsItsNoticeUntilTheNextDay()
+	{
+		Server("1");
+		OfficeTests.NowyGracz();
+		DeleteDame usun = GameObject.Find("Canvas").GetComponent<DeleteDame>();
+		Until(() => usun.ReturnFuction == "1");
+		Player.Do("wait 1");
+		Assert.True(Shown("AlertWindow") && !Shown("Delete1") && !usun.alert.enabled);
+		Player.Do("quit");
+		Server("0");
+		Start("Gra");
+		usun = GameObject.Find("Canvas").GetComponent<DeleteDame>();
+		Player.Do("wait 1");
+		Assert.True(Shown("AlertWindow") && !Shown("Delete1") && !usun.alert.enabled);
+		Assert.Equal("", usun.ReturnFuction);
+		// The next day.
+		PlayerPrefs.SetInt("NextTest", DateTime.Now.DayOfYear);
+		Player.Do("quit");
+		Start("Gra");
+		usun = GameObject.Find("Canvas").GetComponent<DeleteDame>();
+		Until(() => usun.ReturnFuction == "0");
+		Player.Do("wait 1");
+		Assert.True(Shown("Delete1") && !Shown("AlertWindow"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Block"));
+		Assert.Equal(DateTime.Now.DayOfYear + 1, PlayerPrefs.GetInt("NextTest"));
+	}
+
+	[Fact]
+	public void AlertSlidesInAfterItsTimeTurnsItsPagesAndCloses()
+	{
+		OfficeTests.NowyGracz();
+		Alert alert = GameObject.Find("AlertWindow").GetComponent<Alert>();
+		float dol = alert.transform.localPosition.y;
+		Player.Frames((int)(alert.TimeNewGame * 30) - 5);
+		Assert.Equal(dol, alert.transform.localPosition.y);
+		Player.Do("wait 2");
+		Assert.Equal(0, alert.transform.localPosition.y);
+		Assert.Equal("1/4", alert.ModeText.text);
+		// Next stops at the fourth page.
+		foreach (string przycisk in new[] { "AlertNext", "AlertNext", "AlertNext", "AlertNext", "AlertBack" })
+			Player.Do("press " + przycisk);
+		Player.Do("wait 1");
+		Assert.Equal("3/4", alert.ModeText.text);
+		Assert.Equal(-460, alert.GUITra[0].localPosition.x, 1);
+		Player.Do("press AlertClose");
+		Player.Do("wait 1");
+		Assert.Equal(dol, alert.transform.localPosition.y);
+		Assert.InRange(alert.TimeNewGame, 1400, 1500);
+		Player.Do("press AlertLink");
+		Assert.Contains("OpenURL http://pixel.example/tt/en\n", output.ToString());
+		Assert.Empty(Player.Errors);
+	}
+
+	[Fact]
+	public void AdSnakePlaysAfterItsTimeAndItsLinkPrints()
+	{
+		OfficeTests.NowyGracz();
+		AdSnake snake = GameObject.Find("AdSnake").GetComponent<AdSnake>();
+		Player.Frames((int)(snake.TimeAdSnake * 30) - 5);
+		Assert.Equal(0, snake.MobileMoviePlayer.Plays);
+		Assert.False(Shown("AdsUI"));
+		Player.Do("wait 1");
+		Assert.Equal(1, snake.MobileMoviePlayer.Plays);
+		Assert.True(Shown("AdsUI"));
+		Player.Do("press AdsInstall");
+		Assert.Contains("OpenURL http://pixel.example/snake\n", output.ToString());
+		Assert.Empty(Player.Errors);
+	}
+
+	[Fact]
 	public void WithoutTheServerTheGameRunsOnThroughTheErrorPaths()
 	{
 		Start("Menu");
 		AnalyticsBase baza = GameObject.Find("Analytics").GetComponent<AnalyticsBase>();
 		Until(() => baza.Error.StartsWith("Error: "));
 		Assert.False(File.Exists(IdFile));
+		// A registered device: the failed login is tried again.
 		File.WriteAllText(IdFile, "a1B2c3D4e5");
 		Start("Menu");
 		Until(() => Said("Log Login to: a1B2c3D4e5") >= 2);
 		Assert.Equal(0, Said("Log Bralenix"));
+		OfficeTests.NowyGracz();
+		Until(() => GameObject.Find("Canvas").GetComponent<DeleteDame>().ReturnFuction == "ERROR");
+		Player.Do("wait 1");
+		Assert.Equal(0, PlayerPrefs.GetInt("NextTest"));
 		Assert.Empty(Player.Errors);
 	}
 
