@@ -195,6 +195,7 @@ public static class Program
 		Zgas(gra);
 
 		Placeholders(okno, 11);
+		okno.guiGra = gra;
 		okno.GUI_R[0] = new Rect(0, 480, 0, 0);
 		okno.GUI_C[6] = new Color(1, 1, 1, 0);
 
