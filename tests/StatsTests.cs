@@ -177,7 +177,8 @@ public class StatsTests : IDisposable
 	{
 		Start("Menu");
 		AnalyticsBase baza = GameObject.Find("Analytics").GetComponent<AnalyticsBase>();
-		Until(() => baza.Error.StartsWith("Error: "));
+		// A refused connection: the register is given up and tried again from a new id.
+		Until(() => Said("Log Error: couldn't connect to host") >= 2);
 		Assert.False(File.Exists(IdFile));
 		// A registered device: the failed login is tried again.
 		File.WriteAllText(IdFile, "a1B2c3D4e5");
@@ -194,6 +195,7 @@ public class StatsTests : IDisposable
 	[Fact]
 	public void TheIdIsTenCharactersFromTheListsAndDigits()
 	{
+		Server("0");
 		Start("Menu");
 		Analytics an = GameObject.Find("Analytics").GetComponent<Analytics>();
 		string znaki = string.Concat(an.Litery_male.Concat(an.Litery_duze).Concat(an.Znaki_Specjalne)) + "0123456789";

@@ -1,4 +1,5 @@
-// Stands in for Unity's WWW and WWWForm: a real HTTP POST through HttpClient, which honours http_proxy.
+// Stands in for Unity's WWW and WWWForm: a real HTTP POST through HttpClient, which honours http_proxy; a refused
+// connection reads as Unity's "couldn't connect to host".
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -33,6 +34,10 @@ namespace UnityEngine
 				HttpResponseMessage response = await client.PostAsync(url, new FormUrlEncodedContent(form.fields));
 				text = await response.Content.ReadAsStringAsync();
 				if (!response.IsSuccessStatusCode) error = (int)response.StatusCode + " " + response.ReasonPhrase;
+			}
+			catch (HttpRequestException e) when (e.HttpRequestError == HttpRequestError.ConnectionError)
+			{
+				error = "couldn't connect to host";
 			}
 			catch (System.Exception e)
 			{
