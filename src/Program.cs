@@ -222,6 +222,8 @@ public static class Program
 		Placeholders(komentarze, 11);
 		komentarze.Uzytkownicy = Enumerable.Range(0, 20).Select(i => "Uzytkownik " + i).ToList();
 		Zgas(komentarze);
+		// The comments group rests below the screen and slides up by 429 (AnimOn ends its opening there).
+		komentarze.GUI_R[6] = new Rect(0, 480, 0, 0);
 
 		Placeholders(film, 19);
 		film.vlogi = vlogi; film.tagi = tagi; film.sport = sport; film.Bractwo = bractwo; film.guiBack = back; film.guiUpBelka = belka;
