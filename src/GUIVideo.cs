@@ -593,8 +593,8 @@ private Languages LG_Script;
             dawajTysiace = czesc1 + czesc2;
             
         
-        // The tier divides dawajTysiace and adds that truncated share. Line 552 then adds the full
-        // undivided gain again, so a gain of 20 at 300 subscribers adds 10 + 20 = 30.
+        // The tier divides dawajTysiace and adds that truncated share, so a gain of 20 at 300
+        // subscribers adds 10.
         if (guiBack.suby >= 0f && guiBack.suby <= 400f)
             {
             guiBack.suby += (int)(dawajTysiace /= 2f);
@@ -628,7 +628,6 @@ private Languages LG_Script;
                 guiBack.suby += (int)(dawajTysiace /= 10.3f);
             }
         
-        guiBack.suby += czesc1 + czesc2;
         guiBack.filmy++;
             #endregion
         }
