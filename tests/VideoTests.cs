@@ -10,18 +10,10 @@ public class VideoTests
 {
 	static T Obiekt<T>(string nazwa) where T : Component { return GameObject.Find(nazwa).GetComponent<T>(); }
 
-	// Games, Render, the first game of the shop, the slot chooser and slot 1: the game is bought and its video starts.
+	// Records the shop's first game into slot 1 (a new player's only slot): the game is bought and its video starts.
 	static Video Nagraj()
 	{
-		Klik("GUIUpBelka.GUI_S[4]");
-		Player.Do("wait 3");
-		Klik("GUIGra.GUI_S[3]");
-		Player.Do("wait 3");
-		Player.Do("click " + Player.Controls.First(c => c.Text == "Gra 1.1").Number);
-		Klik("TubeStim.GUI_S[10]");
-		Player.Do("wait 1");
-		Klik("TubeStim.GUI_S[16]");
-		Player.Do("wait 2");
+		GamesTests.Nagraj("Gra 1.1", 1);
 		return Obiekt<GUIVideo>("GUIVideo").VideoList.Last();
 	}
 
@@ -64,21 +56,30 @@ public class VideoTests
 	{
 		GUIBack back = NowyGracz();
 		GUIVideo wideo = Obiekt<GUIVideo>("GUIVideo");
-		Nagraj();
+		Video pierwszy = Nagraj();
 		for (int i = 0; i < 3; i++)
 		{
 			if (i == 2)
 				Assert.Equal(new[] { "#1", "#2", "#3" }, Teksty("GUIVideo.GUI_S[3]"));
-			Klik("GUIUpBelka.GUI_S[4]");
-			Player.Do("wait 3");
+			GamesTests.Gry();
 			Klik("GUIGra.GUI_S[8]");
 			Player.Do("wait 2");
 		}
 		Assert.Equal(new[] { "Languages 40" }, Teksty("GUIBack.GUI_S[13]"));
-		Assert.Equal(3, wideo.VideoList.Count);
 		Assert.Equal(3, wideo.NagrywaFilmow);
 		Assert.DoesNotContain(wideo.VideoList, w => w.run);
-		Assert.Equal(2, back.real_exp);
+		// Once the first is published a place is free: the fourth records, with the last 2 energy.
+		Klik("TubeStim.GUI_S[21]");
+		for (int i = 0; i < 900 && !pierwszy.run; i++)
+			Player.Frame();
+		Player.Frame();
+		Assert.Equal(2, wideo.NagrywaFilmow);
+		GamesTests.Gry();
+		Klik("GUIGra.GUI_S[8]");
+		Player.Do("wait 2");
+		Assert.Equal(new[] { "#1", "#2", "#3", "#4" }, Teksty("GUIVideo.GUI_S[3]"));
+		Assert.Equal(3, wideo.NagrywaFilmow);
+		Assert.Equal(0, back.real_exp);
 		Assert.Empty(Player.Errors);
 	}
 
