@@ -28,20 +28,6 @@ public class SaveTests
 		Assert.Equal(3, Application.loadedLevel);
 	}
 
-	// Games, Render, the first game of the shop into slot 1: it records, then publishes in under a minute.
-	static void NagrajGre()
-	{
-		Klik("GUIUpBelka.GUI_S[4]");
-		Player.Do("wait 3");
-		Klik("GUIGra.GUI_S[3]");
-		Player.Do("wait 3");
-		Player.Do("click " + Player.Controls.First(c => c.Kind == "Button" && c.Text == "Gra 1.1").Number);
-		Klik("TubeStim.GUI_S[10]");
-		Player.Do("wait 1");
-		Klik("TubeStim.GUI_S[16]");
-		Player.Do("wait 2");
-	}
-
 	// The day's ledger: balance, games, vlogs, other, tax, guild, TubeStim, rent, other, total.
 	static string[] Bilans() { return Teksty("Odpoczynek.GUI_S[16]").Single().Split('\n', StringSplitOptions.RemoveEmptyEntries); }
 
@@ -57,7 +43,7 @@ public class SaveTests
 	public void RestEndsTheDayWithItsLedgerAndStartsTheNext()
 	{
 		GUIBack back = NowyGracz();
-		NagrajGre();
+		GamesTests.Nagraj("Gra 1.1", 1);
 		Odpocznij();
 		Assert.Equal(new[] { "Languages 9" }, Teksty("GUIBack.GUI_S[13]"));
 		Assert.False(back.Odpoczynek);
@@ -77,7 +63,7 @@ public class SaveTests
 	public void LoadAfterARestShowsTheOfficeAsItWas()
 	{
 		NowyGracz();
-		NagrajGre();
+		GamesTests.Nagraj("Gra 1.1", 1);
 		Player.Do("wait 60");
 		// Career: the first film skill bought (the vlogs' button comes on the top bar), then back to the office.
 		Klik("GUIUpBelka.GUI_S[2]");
@@ -105,7 +91,7 @@ public class SaveTests
 	public void NewGameOverAnOldSaveStartsFromTheStartingValues()
 	{
 		NowyGracz();
-		NagrajGre();
+		GamesTests.Nagraj("Gra 1.1", 1);
 		Player.Do("wait 60");
 		Odpocznij();
 		Dalej();
@@ -183,7 +169,7 @@ public class SaveTests
 	public void LoadKeepsVideosWithCommentsInterestsCountersAndTagProposals()
 	{
 		NowyGracz();
-		NagrajGre();
+		GamesTests.Nagraj("Gra 1.1", 1);
 		Player.Do("wait 60");
 		GUIVideo video = Obiekt<GUIVideo>("GUIVideo");
 		video.VideoList[0].Komentarze.Add(new SzablonKomentarze { ID_uzytkownik = 3, ID_Opinia = 120, lapki = 7 });
@@ -213,7 +199,7 @@ public class SaveTests
 	public void LoadKeepsMessagesOfEveryKind()
 	{
 		NowyGracz();
-		NagrajGre();
+		GamesTests.Nagraj("Gra 1.1", 1);
 		Player.Do("wait 60");
 		Obiekt<GUIFilm>("GUIFilm").tagi.propozycjaNagraniaTagu = true;
 		Player.Do("wait 1");
@@ -247,7 +233,7 @@ public class SaveTests
 	public void LoadKeepsTheGamesSlotsAndShop()
 	{
 		NowyGracz();
-		NagrajGre();
+		GamesTests.Nagraj("Gra 1.1", 1);
 		Player.Do("wait 60");
 		PoWczytaniu(() =>
 		{
