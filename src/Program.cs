@@ -235,6 +235,12 @@ public static class Program
 		film.recordVlogInterest = Enumerable.Repeat(100f, 6).ToList();
 		film.recordFilm_NumberRecorded = Enumerable.Repeat(0, 6).ToList();
 		film.Public = 12;
+		// The tab marker rests at x 15 and moves a tab width (206) per tab: Anim turns that into the page strip's shift (854 / -206).
+		// Back (rect 10) takes the bottom-left corner, where the pointer rests and the pages look for the mouse-up that cancels
+		// (sizes that scale without rounding, so its edge stays on the corner).
+		film.GUI_R[1] = new Rect(15, 0, 206, 0);
+		film.GUI_R[5] = new Rect(15, 0, 0, 0);
+		film.GUI_R[10] = new Rect(0, 384, 61, 96);
 		Zgas(film);
 
 		// Word lists: only their lengths come from the scene (the texts come from LanguagesTitle: 40 adjectives, 40 nouns, 70 tags, 54 topics, 1 verb).
