@@ -665,7 +665,7 @@ public class Vlogi : MonoBehaviour {
 			guiFilm.input = false;
 			guiFilm.menuID = 0;
 
-			GUI_R [5] = GUI_RS [5];
+			guiFilm.GUI_R [5] = guiFilm.GUI_RS [5];
 
 			guiFilm.przsunRedBlockDeley = 0f;																						// reset belki góra
 			guiUpBelka.GUI_S [11].normal.textColor = new Color (guiUpBelka.GUI_S [11].normal.textColor.r, guiUpBelka.GUI_S [11].normal.textColor.g, guiUpBelka.GUI_S [11].normal.textColor.b, 0);
