@@ -184,10 +184,10 @@ public class Sport : MonoBehaviour
 			if (guiVideo.NagrywaFilmow < 3 && guiBack.real_exp >= 2 && czynnosc2 == LG_Script.TextString [38]) {
 				Komunikat ("NIE");
 			} else {
-				if (czynnosc3 == LG_Script.TextString [41]) {
+				if (czynnosc2 == LG_Script.TextString [41]) {
 					Komunikat (LG_Script.TextString [41]);
 				} else {
-					if (czynnosc3 == LG_Script.TextString [38]) {
+					if (czynnosc2 == LG_Script.TextString [38]) {
 						Komunikat (LG_Script.TextString [38]);
 					}
 				}
