@@ -1164,15 +1164,13 @@ public class TubeStim : MonoBehaviour
 
         Rec = Random.Range(0, 4) + 3;
         Edit = Random.Range(0, 5) + 3;
-        ListaRenderingu[ID_Gry].GranaPrzez += Random.Range(15, 31);
+        ListaRenderingu[guiGra.IDGry].GranaPrzez += Random.Range(15, 31);
 
         guiVideo.Rec = Rec;
         guiVideo.Edit = Edit;
         guiVideo.Public = Public;
         guiVideo.Vlog = false;
         guiVideo.Game = true;
-        // The name and counters use guiGra.IDGry, while the play time above uses ID_Gry. Both are
-        // expected to hold the same game here.
         guiVideo.Nazwa = string.Empty + LG_Script.TextString[128] + " " + ListaRenderingu[guiGra.IDGry].Nazwa + " #" + (ListaRenderingu[guiGra.IDGry].NagranoRazy + 1);
         guiVideo.Kategoria = ListaRenderingu[guiGra.IDGry].NazwaKategorii;
         guiVideo.NewVideo = true;
@@ -1614,7 +1612,7 @@ public class TubeStim : MonoBehaviour
 
         Rec = Random.Range(0, 4) + 3;
         Edit = Random.Range(0, 5) + 3;
-        ListaRenderingu[ID_Gry].GranaPrzez += Random.Range(15, 31);
+        ListaRenderingu[guiGra.IDGry].GranaPrzez += Random.Range(15, 31);
 
         guiVideo.Rec = Rec;
         guiVideo.Edit = Edit;
@@ -2738,9 +2736,8 @@ public class TubeStim : MonoBehaviour
             guiBack.GUI_C[6] = new Color(guiBack.GUI_C[6].r, guiBack.GUI_C[6].g, guiBack.GUI_C[6].b, 1);
             guiBack.GUI_S[11].normal.textColor = new Color(guiBack.GUI_S[11].normal.textColor.r, guiBack.GUI_S[11].normal.textColor.g, guiBack.GUI_S[11].normal.textColor.b, 1);
 
-            // Index 4 of guiUpBelka is set from stored rect 3, unlike the neighbouring lines that
-            // pair equal indices.
-            guiUpBelka.GUI_R[3 + 1] = guiUpBelka.GUI_RS[3];
+            // The Games button (rect 4, slid by AnimDrzewko) goes back to its own rest position.
+            guiUpBelka.GUI_R[3 + 1] = guiUpBelka.GUI_RS[3 + 1];
             guiUpBelka.GUI_S[2].normal.textColor = new Color(guiUpBelka.GUI_S[2].normal.textColor.r, guiUpBelka.GUI_S[2].normal.textColor.g, guiUpBelka.GUI_S[2].normal.textColor.b, 1);
             guiUpBelka.GUI_S[3].normal.textColor = new Color(guiUpBelka.GUI_S[3].normal.textColor.r, guiUpBelka.GUI_S[3].normal.textColor.g, guiUpBelka.GUI_S[3].normal.textColor.b, 1);
             guiUpBelka.GUI_S[4].normal.textColor = new Color(guiUpBelka.GUI_S[3].normal.textColor.r, guiUpBelka.GUI_S[3].normal.textColor.g, guiUpBelka.GUI_S[3].normal.textColor.b, 1);
