@@ -33,10 +33,11 @@ public class FilmTests
 		Player.Do("wait 2");
 	}
 
-	// The film skills bought in the career screen with the points level-ups give (one point each).
+	// The film skills bought in the career screen with the points that level-ups give.
 	static void Kup(params int[] filmy)
 	{
-		GameObject.Find("GUIKariera").GetComponent<GUIKariera>().PunktyExpa = filmy.Length;
+		GUIKariera kariera = GameObject.Find("GUIKariera").GetComponent<GUIKariera>();
+		kariera.PunktyExpa = filmy.Sum(i => kariera.MaskGUI.IndexExp_Filmy[i].WymaganePunkty);
 		Klik("GUIUpBelka.GUI_S[2]");
 		Player.Do("wait 3");
 		foreach (int i in filmy)
