@@ -30,7 +30,21 @@ namespace UnityEngine
 		{
 			GameObject go = original as GameObject;
 			if (go == null) throw new NotSupportedException("Instantiate of " + original.GetType().Name);
-			return (T)(Object)go.Clone(null);
+			GameObject copy = go.Clone(null);
+			Dictionary<GameObject, GameObject> copies = new Dictionary<GameObject, GameObject>();
+			Pair(go, copy, copies);
+			// Each copied button gets its own OnClick, its entries pointing into the copy.
+			foreach (GameObject o in copies.Values)
+				foreach (UI.Button b in o.components.OfType<UI.Button>())
+					b.onClick = b.onClick.Copy(copies);
+			return (T)(Object)copy;
+		}
+
+		static void Pair(GameObject original, GameObject copy, Dictionary<GameObject, GameObject> copies)
+		{
+			copies[original] = copy;
+			for (int i = 0; i < original.transform.children.Count; i++)
+				Pair(original.transform.children[i].gameObject, copy.transform.children[i].gameObject, copies);
 		}
 
 		public static void Destroy(Object obj)
