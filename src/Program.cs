@@ -327,6 +327,9 @@ public static class Program
 		Placeholders(centrum, 13);
 		centrum.guiBack = back; centrum.guiUpBelka = belka; centrum.guiVideo = video;
 		centrum.ScrollPosition = rzedy.transform; centrum.EventSystem = eventSystem.transform;
+		// A row's button opens the message it is named after: its OnClick passes the button itself.
+		GameObject przycisk = wzor.transform.Find("Button").gameObject;
+		przycisk.GetComponent<Button>().onClick.AddListener(centrum.ButtonList, przycisk);
 
 		List<TextAsset> listy = Enumerable.Repeat(Plik("Listy"), 6).ToList();
 		cpNew.loadGame = load; cpNew.centrumPowiadomien = centrum; cpNew.powiadomienia = powiadomienia;
