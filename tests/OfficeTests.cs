@@ -9,7 +9,7 @@ public class OfficeTests
 {
 	// A first launch typed as a player would: the language picker, the Menu's start, the notice closed, New game,
 	// the seven captions, then the form (name, gender, avatar, difficulty) and Register.
-	static GUIBack NowyGracz()
+	internal static GUIBack NowyGracz()
 	{
 		Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Directory.CreateTempSubdirectory().FullName);
 		Player.Reset();
@@ -44,14 +44,14 @@ public class OfficeTests
 	}
 
 	// The number of the control drawn in that style, once it shows (animations bring controls in over a few seconds).
-	static int Nr(string style)
+	internal static int Nr(string style)
 	{
 		for (int i = 0; i < 300 && !Player.Controls.Any(c => c.Style == style && c.Kind != "Box"); i++)
 			Player.Frame();
 		return Player.Controls.First(c => c.Style == style && c.Kind != "Box").Number;
 	}
 
-	static void Klik(string style) { Player.Do("click " + Nr(style)); }
+	internal static void Klik(string style) { Player.Do("click " + Nr(style)); }
 	static string[] Teksty(string prefix) { return Player.Controls.Where(c => c.Style.StartsWith(prefix)).Select(c => c.Text).ToArray(); }
 
 	[Fact]
