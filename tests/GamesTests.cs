@@ -10,14 +10,14 @@ public class GamesTests
 	static T Obiekt<T>(string nazwa) where T : Component { return GameObject.Find(nazwa).GetComponent<T>(); }
 
 	// The top bar's Games button, then Render: the shop.
-	static void Gry() { Klik("GUIUpBelka.GUI_S[4]"); Player.Do("wait 3"); }
+	internal static void Gry() { Klik("GUIUpBelka.GUI_S[4]"); Player.Do("wait 3"); }
 	static void Sklep() { Gry(); Klik("GUIGra.GUI_S[3]"); Player.Do("wait 3"); }
 	static void Wybierz(string gra) { Player.Do("click " + Player.Controls.First(c => c.Kind == "Button" && c.Text == gra).Number); }
 	static void Wybor() { Klik("TubeStim.GUI_S[10]"); Player.Do("wait 1"); }
 	static string[] Sloty() { return Enumerable.Range(16, 3).Select(i => Teksty("TubeStim.GUI_S[" + i + "]").Single()).ToArray(); }
 
 	// Picks a game in the shop, opens the slot chooser and records into the slot; the game goes back to the office.
-	static void Nagraj(string gra, int slot)
+	internal static void Nagraj(string gra, int slot)
 	{
 		Sklep();
 		Wybierz(gra);

@@ -21,16 +21,10 @@ public class NotificationTests
 			Player.Frame();
 	}
 
-	// Games, Render, the first game and Record; the video records, is edited and published, and its payout queues the toast.
+	// A game recorded into the first slot; the video records, is edited and published, and its payout queues the toast.
 	static void NagrajFilm()
 	{
-		OfficeTests.Klik("GUIUpBelka.GUI_S[4]");
-		Player.Do("wait 3");
-		OfficeTests.Klik("GUIGra.GUI_S[3]");
-		Player.Do("wait 3");
-		OfficeTests.Klik("TubeStim.GUI_S[4]");
-		Player.Do("wait 2");
-		OfficeTests.Klik("TubeStim.GUI_S[16]");
+		GamesTests.Nagraj("Gra 1.1", 1);
 		CzekajNaToast();
 	}
 
@@ -55,13 +49,12 @@ public class NotificationTests
 	public void TagProposalSendsALetterWithItsToast()
 	{
 		OfficeTests.NowyGracz();
-		// Career: three skill points (as three level-ups give them) buy the first three film skills; the third proposes tags.
-		Find<GUIKariera>("GUIKariera").PunktyExpa = 3;
+		// Career: a new profile's points buy the first film skill, then the tag skill it unlocks.
 		OfficeTests.Klik("GUIUpBelka.GUI_S[2]");
 		Player.Do("wait 3");
-		for (int i = 0; i < 3; i++)
+		foreach (string skill in new[] { "IndexExp_Filmy[0]", "IndexExp_Filmy[2]" })
 		{
-			OfficeTests.Klik("ElemetyMask.IndexExp_Filmy[" + i + "]");
+			OfficeTests.Klik("ElemetyMask." + skill);
 			OfficeTests.Klik("ElemetyMask.GUI_S[2]");
 		}
 		OfficeTests.Klik("GUIKariera.GUI_S[11]");
