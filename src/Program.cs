@@ -335,6 +335,8 @@ public static class Program
 		// A row's button opens the message it is named after: its OnClick passes the button itself.
 		GameObject przycisk = wzor.transform.Find("Button").gameObject;
 		przycisk.GetComponent<Button>().onClick.AddListener(centrum.ButtonList, przycisk);
+		// The message icon's badge looks unread (onHover) or read (onNormal).
+		Style(belka.GUI_S[9], "GUIUpBelka.GUI_S[9]");
 
 		List<TextAsset> listy = Enumerable.Repeat(Plik("Listy"), 6).ToList();
 		cpNew.loadGame = load; cpNew.centrumPowiadomien = centrum; cpNew.powiadomienia = powiadomienia;

@@ -13,6 +13,7 @@ public class NotificationTests
 	static T Find<T>(string name) where T : class { return GameObject.Find(name).GetComponent<T>(); }
 	static string[] Teksty(string style) { return Player.Controls.Where(c => c.Style == style).Select(c => c.Text).ToArray(); }
 	static string Licznik() { return Teksty("GUIUpBelka.GUI_S[9]").Single(); }
+	static string Znaczek() { return Find<GUIUpBelka>("GUIUpBelka").GUI_S[9].normal.background.name; }
 
 	// Frames until the toast shows (at most a minute of play).
 	static void CzekajNaToast()
@@ -39,6 +40,7 @@ public class NotificationTests
 		Assert.Equal(new[] { "Languages 65" }, Teksty("Powiadomienia.GUI_S[7]"));
 		Assert.Equal(new[] { "Languages 70", "Languages 71" }, Teksty("Powiadomienia.GUI_S[8]"));
 		Assert.Equal("1", Licznik());
+		Assert.Equal("GUIUpBelka.GUI_S[9].onHover", Znaczek());
 		Assert.Equal("Listy 1 Temat", Find<CentrumPowiadomien>("CentrumPowiadomien").Wiadomosci.Single().Temat);
 		Player.Do("wait 4");
 		Assert.Equal(0, Find<Powiadomienia>("Powiadomienia").kolejka);
@@ -80,6 +82,7 @@ public class NotificationTests
 		Player.Do("wait 2");
 		Assert.Equal(new[] { "Languages 77" }, Teksty("CentrumPowiadomien.GUI_S[2]"));
 		Assert.Equal("", Licznik());
+		Assert.Equal("GUIUpBelka.GUI_S[9].onNormal", Znaczek());
 		Player.Do("press 0");
 		Player.Do("wait 2");
 		Assert.Equal(new[] { "Listy 1 Temat" }, Teksty("CentrumPowiadomien.GUI_S[9]"));
