@@ -222,6 +222,8 @@ public static class Program
 		Placeholders(komentarze, 11);
 		komentarze.Uzytkownicy = Enumerable.Range(0, 20).Select(i => "Uzytkownik " + i).ToList();
 		Zgas(komentarze);
+		// The comments group rests below the screen and slides up by 429 (AnimOn ends its opening there).
+		komentarze.GUI_R[6] = new Rect(0, 480, 0, 0);
 
 		Placeholders(film, 19);
 		film.vlogi = vlogi; film.tagi = tagi; film.sport = sport; film.Bractwo = bractwo; film.guiBack = back; film.guiUpBelka = belka;
@@ -229,6 +231,12 @@ public static class Program
 		film.recordVlogInterest = Enumerable.Repeat(100f, 6).ToList();
 		film.recordFilm_NumberRecorded = Enumerable.Repeat(0, 6).ToList();
 		film.Public = 12;
+		// The tab marker rests at x 15 and moves a tab width (206) per tab: Anim turns that into the page strip's shift (854 / -206).
+		// Back (rect 10) takes the bottom-left corner, where the pointer rests and the pages look for the mouse-up that cancels
+		// (sizes that scale without rounding, so its edge stays on the corner).
+		film.GUI_R[1] = new Rect(15, 0, 206, 0);
+		film.GUI_R[5] = new Rect(15, 0, 0, 0);
+		film.GUI_R[10] = new Rect(0, 384, 61, 96);
 		Zgas(film);
 
 		// Word lists: only their lengths come from the scene (the texts come from LanguagesTitle: 40 adjectives, 40 nouns, 70 tags, 54 topics, 1 verb).
