@@ -30,23 +30,19 @@ public class OfficeTests
 			Player.Do("wait 3");
 		}
 		for (int i = 0; i < 7; i++)
-			Klik("Menu.GUI_S[8]");
-		// The caption arrow comes and goes, so a control's number can change from one frame to the next: try again
-		// until the choice shows its highlight (one more box in Register.GUI_S[31]), the name or the next scene.
-		foreach (string krok in new[] { "Register.GUI_S[7]", "Register.GUI_S[12]", "Register.GUI_S[20]" })
 		{
-			int wybrane = Player.Controls.Count(c => c.Style == "Register.GUI_S[31]");
-			for (int i = 0; i < 10 && Player.Controls.Count(c => c.Style == "Register.GUI_S[31]") == wybrane; i++)
-				Klik(krok);
+			Klik("Menu.GUI_S[19]");
+			Player.Do("wait 2");
 		}
-		for (int i = 0; i < 10 && !Player.Controls.Any(c => c.Kind == "TextArea" && c.Text == "Ala"); i++)
-			Player.Do("type " + Nr("Register.GUI_S[5]") + " Ala");
-		for (int i = 0; i < 10 && Application.loadedLevel == 2; i++)
+		// Register's button opens the form; then gender, avatar, difficulty, the name, and the same button registers.
+		foreach (string krok in new[] { "Register.GUI_S[1]", "Register.GUI_S[7]", "Register.GUI_S[12]", "Register.GUI_S[20]" })
 		{
-			Klik("Register.GUI_S[1]");
-			Player.Do("wait 1");
+			Klik(krok);
+			Player.Do("wait 2");
 		}
-		Player.Do("wait 1");
+		Player.Do("type " + Nr("Register.GUI_S[5]") + " Ala");
+		Klik("Register.GUI_S[1]");
+		Player.Do("wait 3");
 		Assert.Equal(3, Application.loadedLevel);
 		return GameObject.Find("GUIBack").GetComponent<GUIBack>();
 	}

@@ -81,23 +81,29 @@ namespace UnityEngine
 		public static Color backgroundColor = new Color(1, 1, 1, 1);
 		public static Matrix4x4 matrix = Matrix4x4.identity;
 
-		static int Record(string kind, string text, GUIStyle style)
+		// Records the control; true when it is the one the player named in the last frame: the same kind and style, as
+		// many of them before it (text and numbers may change from frame to frame, as a position does not).
+		static bool Record(string kind, string text, GUIStyle style)
 		{
 			List<Player.Control> list = Player.controls;
-			list.Add(new Player.Control { Number = list.Count + 1, Kind = kind, Text = text, Style = style == null ? "" : style.name });
-			return list.Count;
+			Player.Control c = new Player.Control { Number = list.Count + 1, Kind = kind, Text = text, Style = style == null ? "" : style.name };
+			int nth;
+			Player.seen.TryGetValue(kind + " " + c.Style, out nth);
+			Player.seen[kind + " " + c.Style] = c.Nth = nth + 1;
+			list.Add(c);
+			Player.Control t = Player.target;
+			return t != null && t.Kind == kind && t.Style == c.Style && t.Nth == c.Nth;
 		}
 
 		public static void Box(Rect position, string text, GUIStyle style) { Record("Box", text, style); }
 		public static void Label(Rect position, string text, GUIStyle style) { Record("Label", text, style); }
 		public static bool Button(Rect position, string text) { return Button(position, text, null); }
-		public static bool Button(Rect position, string text, GUIStyle style) { return Record("Button", text, style) == Player.click; }
+		public static bool Button(Rect position, string text, GUIStyle style) { return Record("Button", text, style) && Player.typed == null; }
 
 		public static string TextArea(Rect position, string text, int maxLength, GUIStyle style)
 		{
-			string typed;
-			if (Player.typed.TryGetValue(Record("TextArea", text, style), out typed))
-				return typed.Length > maxLength ? typed.Substring(0, maxLength) : typed;
+			if (Record("TextArea", text, style) && Player.typed != null)
+				return Player.typed.Length > maxLength ? Player.typed.Substring(0, maxLength) : Player.typed;
 			return text;
 		}
 

@@ -16,6 +16,7 @@ namespace UnityEngine
 		{
 			public int Number;
 			public string Kind, Text, Style;
+			internal int Nth;
 			public override string ToString() { return Number + " " + Kind + " \"" + Text + "\" " + Style; }
 		}
 
@@ -27,13 +28,15 @@ namespace UnityEngine
 		internal static List<GameObject> objects = new List<GameObject>();
 		internal static List<Coroutine> coroutines = new List<Coroutine>();
 		internal static List<Control> controls = new List<Control>();
-		internal static Dictionary<int, string> typed = new Dictionary<int, string>();
-		internal static int click, pendingLevel = -1;
+		internal static Control target;
+		internal static string typed;
+		internal static Dictionary<string, int> seen = new Dictionary<string, int>();
+		internal static int pendingLevel = -1;
 		internal static float levelLoadTime;
 		static List<MonoBehaviour> toAwake;
 		static HashSet<KeyCode> keysNext = new HashSet<KeyCode>(), upNext = new HashSet<KeyCode>(), holdNext = new HashSet<KeyCode>();
-		static int nextClick;
-		static Dictionary<int, string> nextTyped = new Dictionary<int, string>();
+		static Control nextTarget;
+		static string nextTyped;
 
 		public static void AddScene(string name, Action build) { scenes.Add(new KeyValuePair<string, Action>(name, build)); }
 
@@ -126,10 +129,11 @@ namespace UnityEngine
 			upNext = Input.held;
 			keysNext = new HashSet<KeyCode>();
 			holdNext = new HashSet<KeyCode>();
-			click = nextClick;
-			nextClick = 0;
+			target = nextTarget;
 			typed = nextTyped;
-			nextTyped = new Dictionary<int, string>();
+			nextTarget = null;
+			nextTyped = null;
+			seen.Clear();
 
 			List<MonoBehaviour> live = objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
 			foreach (MonoBehaviour m in live)
@@ -172,11 +176,9 @@ namespace UnityEngine
 					foreach (Control c in Controls) Out.WriteLine(c);
 					break;
 				case "click":
-					nextClick = int.Parse(p[1]);
-					Frame();
-					break;
 				case "type":
-					nextTyped[int.Parse(p[1])] = p.Length > 2 ? p[2] : "";
+					nextTarget = Controls.ElementAtOrDefault(int.Parse(p[1]) - 1);
+					if (p[0] == "type") nextTyped = p.Length > 2 ? p[2] : "";
 					Frame();
 					break;
 				case "key":
@@ -238,12 +240,13 @@ namespace UnityEngine
 			Errors.Clear();
 			Controls = new List<Control>();
 			pendingLevel = -1;
-			nextClick = 0;
-			nextTyped.Clear();
+			nextTarget = null;
+			nextTyped = null;
 			keysNext.Clear();
 			upNext.Clear();
 			holdNext.Clear();
 			Input.down.Clear(); Input.held.Clear(); Input.up.Clear();
+			Input.mousePosition = new Vector3();
 			Time.time = 0;
 			GUI.backgroundColor = new Color(1, 1, 1, 1);
 			PlayerPrefs.Load();
