@@ -22,7 +22,6 @@ namespace UnityEngine
 		public static bool operator !=(Color x, Color y) { return !(x == y); }
 		public override bool Equals(object o) { return o is Color && this == (Color)o; }
 		public override int GetHashCode() { return r.GetHashCode() ^ g.GetHashCode() ^ b.GetHashCode() ^ a.GetHashCode(); }
-		public override string ToString() { return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
 	}
 
 	public struct Color32
@@ -43,7 +42,6 @@ namespace UnityEngine
 		public static bool operator !=(Rect p, Rect q) { return !(p == q); }
 		public override bool Equals(object o) { return o is Rect && this == (Rect)o; }
 		public override int GetHashCode() { return x.GetHashCode() ^ y.GetHashCode() ^ width.GetHashCode() ^ height.GetHashCode(); }
-		public override string ToString() { return string.Format("(x:{0:F2}, y:{1:F2}, width:{2:F2}, height:{3:F2})", x, y, width, height); }
 	}
 
 	public struct Vector2
@@ -51,14 +49,11 @@ namespace UnityEngine
 		public float x, y;
 		public Vector2(float x, float y) { this.x = x; this.y = y; }
 		public static Vector2 zero { get { return new Vector2(0, 0); } }
-		public static Vector2 operator +(Vector2 p, Vector2 q) { return new Vector2(p.x + q.x, p.y + q.y); }
 		public static Vector2 operator -(Vector2 p, Vector2 q) { return new Vector2(p.x - q.x, p.y - q.y); }
 		public static bool operator ==(Vector2 p, Vector2 q) { Vector2 d = p - q; return d.x * d.x + d.y * d.y < 1e-10f; }
 		public static bool operator !=(Vector2 p, Vector2 q) { return !(p == q); }
-		public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
 		public override bool Equals(object o) { return o is Vector2 && this == (Vector2)o; }
 		public override int GetHashCode() { return x.GetHashCode() ^ y.GetHashCode(); }
-		public override string ToString() { return string.Format("({0:F1}, {1:F1})", x, y); }
 	}
 
 	public struct Vector3
@@ -68,8 +63,6 @@ namespace UnityEngine
 		public static Vector3 operator +(Vector3 p, Vector3 q) { return new Vector3(p.x + q.x, p.y + q.y, p.z + q.z); }
 		public static Vector3 operator -(Vector3 p, Vector3 q) { return new Vector3(p.x - q.x, p.y - q.y, p.z - q.z); }
 		public static float Distance(Vector3 p, Vector3 q) { Vector3 d = p - q; return Mathf.Sqrt(d.x * d.x + d.y * d.y + d.z * d.z); }
-		public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
-		public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z); }
 	}
 
 	// Only what GUI.matrix needs: identity, product, and the pivot transforms of GUIUtility.
@@ -92,10 +85,6 @@ namespace UnityEngine
 			Matrix4x4 r = new Matrix4x4 { m = new float[16] };
 			r.m[0] = m00; r.m[1] = m01; r.m[3] = m03; r.m[4] = m10; r.m[5] = m11; r.m[7] = m13; r.m[10] = 1; r.m[15] = 1;
 			return r;
-		}
-		public Vector3 MultiplyPoint(Vector3 p)
-		{
-			return new Vector3(this[0, 0] * p.x + this[0, 1] * p.y + this[0, 3], this[1, 0] * p.x + this[1, 1] * p.y + this[1, 3], p.z);
 		}
 	}
 
