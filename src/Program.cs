@@ -41,10 +41,7 @@ public static class Program
 		Placeholders(wybor, 10);
 		wybor.scale = true;
 		wybor.guir = new Rect(0, 0, 854, 480);
-		skala s = o.AddComponent<skala>();
-		s.guir = new Rect(0, 0, 854, 480);
-		Placeholders(s, 0);
-		s.color = Color.white;
+		Skala(o.AddComponent<skala>());
 	}
 
 	static void Menu()
@@ -57,10 +54,8 @@ public static class Program
 		AnimationVideo video = o.AddComponent<AnimationVideo>();
 		skala s = o.AddComponent<skala>();
 		skalaMenu sm = o.AddComponent<skalaMenu>();
-		s.guir = sm.guir = new Rect(0, 0, 854, 480);
-		Placeholders(s, 0);
-		Placeholders(sm, 0);
-		s.color = sm.color = Color.white;
+		Skala(s);
+		Skala(sm);
 
 		Placeholders(menu, 31);
 		menu.animvid = video;
@@ -126,19 +121,13 @@ public static class Program
 	// language's slot.
 	static void LanguagesObject()
 	{
-		Func<string, List<TextAsset>> pliki = nazwa =>
-		{
-			TextAsset plik = new TextAsset(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Data", nazwa + ".txt")));
-			plik.name = nazwa;
-			return Enumerable.Repeat(plik, 6).ToList();
-		};
 		GameObject o = new GameObject("Languages");
-		o.AddComponent<Languages>().LanguagesFile = pliki("Languages");
-		o.AddComponent<LanguagesTitle>().LanguagesFile = pliki("LanguagesTitle");
+		o.AddComponent<Languages>().LanguagesFile = Pliki("Languages");
+		o.AddComponent<LanguagesTitle>().LanguagesFile = Pliki("LanguagesTitle");
 		LanguagesKariera kariera = o.AddComponent<LanguagesKariera>();
-		kariera.LanguagesFile = pliki("LanguagesKariera");
-		kariera.LanguagesFileKariera = pliki("TextKariera");
-		o.AddComponent<LanguagesComments>().LanguagesFile = pliki("LanguagesComments");
+		kariera.LanguagesFile = Pliki("LanguagesKariera");
+		kariera.LanguagesFileKariera = Pliki("TextKariera");
+		o.AddComponent<LanguagesComments>().LanguagesFile = Pliki("LanguagesComments");
 	}
 
 	// The office: GUIBack draws it and every panel; the panels start closed (alphas 0) and open through the top bar.
@@ -347,9 +336,8 @@ public static class Program
 		// The message icon's badge looks unread (onHover) or read (onNormal).
 		Style(belka.GUI_S[9], "GUIUpBelka.GUI_S[9]");
 
-		List<TextAsset> listy = Enumerable.Repeat(Plik("Listy"), 6).ToList();
 		cpNew.loadGame = load; cpNew.centrumPowiadomien = centrum; cpNew.powiadomienia = powiadomienia;
-		cpNew.LanguagesFile = listy; cpNew.GO = wzor; cpNew.Powiadomienia = rzedy.transform;
+		cpNew.LanguagesFile = Pliki("Listy"); cpNew.GO = wzor; cpNew.Powiadomienia = rzedy.transform;
 
 		load.guiBack = back; load.guiKariera = kariera; load.guiUpBelka = belka; load.guiVideo = video; load.centrumPowiadomien = centrum;
 		load.odpoczynek = odpoczynek; load.elemetyMask = maska; load.cp_NewList = cpNew; load.TubeSteam = tube; load.guiFilm = film; load.bractwoW = bractwo;
@@ -367,9 +355,7 @@ public static class Program
 		ScaleUI skala = canvas.AddComponent<ScaleUI>();
 		skala.UIRect = (RectTransform)canvas.transform;
 		skala.UIRect.sizeDelta = new Vector2(854, 480);
-		skala.guir = new Rect(0, 0, 854, 480);
-		Placeholders(skala, 0);
-		skala.color = Color.white;
+		Skala(skala);
 
 		GameObject okno = Child(canvas, "AlertWindow");
 		Alert alert = okno.AddComponent<Alert>();
@@ -431,11 +417,20 @@ public static class Program
 		s.onFocused.background = Tex(name + ".onFocused");
 	}
 
-	static TextAsset Plik(string nazwa)
+	// A data file from src/Data as a text asset, the same one in each of the six languages' slots.
+	static List<TextAsset> Pliki(string nazwa)
 	{
 		TextAsset plik = new TextAsset(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Data", nazwa + ".txt")));
 		plik.name = nazwa;
-		return plik;
+		return Enumerable.Repeat(plik, 6).ToList();
+	}
+
+	// A scaler of the 854x480 design area (skala, skalaMenu, ScaleUI): the whole screen, drawn white.
+	static void Skala(MonoBehaviour c)
+	{
+		Placeholders(c, 0);
+		c.GetType().GetField("guir").SetValue(c, new Rect(0, 0, 854, 480));
+		c.GetType().GetField("color").SetValue(c, Color.white);
 	}
 
 	static void Alpha(List<Color> c, params int[] i)
@@ -501,9 +496,9 @@ public static class Program
 			if (f.FieldType == typeof(GUIStyle))
 				((GUIStyle)f.GetValue(c)).name = type + "." + f.Name;
 			for (int i = 0; i < n; i++)
-				if (f.Name == "GUI_R") ((System.Collections.Generic.List<Rect>)f.GetValue(c)).Add(new Rect());
-				else if (f.Name == "GUI_S") ((System.Collections.Generic.List<GUIStyle>)f.GetValue(c)).Add(new GUIStyle { name = type + ".GUI_S[" + i + "]" });
-				else if (f.Name == "GUI_C") ((System.Collections.Generic.List<Color>)f.GetValue(c)).Add(Color.white);
+				if (f.Name == "GUI_R") ((List<Rect>)f.GetValue(c)).Add(new Rect());
+				else if (f.Name == "GUI_S") ((List<GUIStyle>)f.GetValue(c)).Add(new GUIStyle { name = type + ".GUI_S[" + i + "]" });
+				else if (f.Name == "GUI_C") ((List<Color>)f.GetValue(c)).Add(Color.white);
 		}
 	}
 }
