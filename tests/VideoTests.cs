@@ -8,7 +8,6 @@ using static OfficeTests;
 // Games screen. Stages show as Languages 42 (recording), 43 (editing), 44 (publishing), 54 (published).
 public class VideoTests
 {
-	static T Obiekt<T>(string nazwa) where T : Component { return GameObject.Find(nazwa).GetComponent<T>(); }
 
 	// Records the shop's first game into slot 1 (a new player's only slot): the game is bought and its video starts.
 	static Video Nagraj()
@@ -80,7 +79,8 @@ public class VideoTests
 		Klik("GUIGra.GUI_S[8]");
 		Player.Do("wait 2");
 		Assert.Equal(new[] { "#1", "#2", "#3", "#4" }, Teksty("GUIVideo.GUI_S[3]"));
-		Assert.Equal(nagrywa + 1, wideo.NagrywaFilmow);
+		// Others may publish meanwhile: the count is one for each video not yet paid out (Napis1's hover red still 0).
+		Assert.Equal(wideo.VideoList.Count(w => w.Napis1.hover.textColor.r == 0), wideo.NagrywaFilmow);
 		Assert.Equal(0, back.real_exp);
 		Assert.Empty(Player.Errors);
 	}
