@@ -1,11 +1,11 @@
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static OfficeTests;
 
 // Issue 8: the career skill tree (GUIKariera, ElemetyMask, LockElement) in the office of a newly registered player.
 public class CareerTests
 {
-	static T Find<T>(string name) where T : class { return GameObject.Find(name).GetComponent<T>(); }
 
 	// Career opened from the top bar of a new profile (4 points; a group's first skill costs 1, the others 2).
 	static GUIKariera Open()
@@ -13,7 +13,7 @@ public class CareerTests
 		OfficeTests.NowyGracz();
 		OfficeTests.Klik("GUIUpBelka.GUI_S[2]");
 		Player.Do("wait 3");
-		return Find<GUIKariera>("GUIKariera");
+		return Obiekt<GUIKariera>("GUIKariera");
 	}
 
 	static void Pick(string skill) { OfficeTests.Klik("ElemetyMask." + skill); Player.Do("wait 0.5"); }
@@ -69,8 +69,8 @@ public class CareerTests
 		Buy();
 		Back();
 		Player.Do("wait 2");
-		Assert.Single(Find<Tagi>("Tagi").Proponowane_NagrajTag);
-		GUIUpBelka belka = Find<GUIUpBelka>("GUIUpBelka");
+		Assert.Single(Obiekt<Tagi>("Tagi").Proponowane_NagrajTag);
+		GUIUpBelka belka = Obiekt<GUIUpBelka>("GUIUpBelka");
 		Assert.Equal(new[] { 3, 2, 1 }, new[] { belka.karieraH, belka.VlogiH, belka.GryH });
 		Assert.Empty(Player.Errors);
 	}

@@ -6,7 +6,6 @@ using static OfficeTests;
 // Issue 10: the city (Miasto), its shop (Sklep) and guild (BractwoW), from the office of a registered player.
 public class CityTests
 {
-	static T Find<T>(string name) where T : Component { return GameObject.Find(name).GetComponent<T>(); }
 
 	// The top bar's City button, then the fade.
 	static void DoMiasta()
@@ -35,8 +34,8 @@ public class CityTests
 	static BractwoW Bractwo(float monety, int kupiono = 0)
 	{
 		NowyGracz().monety = monety;
-		Find<ElemetyMask>("ElemetyMask").IndexExp_Inne[1].IndexColor = Color.white;
-		BractwoW bractwo = Find<BractwoW>("BractwoW");
+		Obiekt<ElemetyMask>("ElemetyMask").IndexExp_Inne[1].IndexColor = Color.white;
+		BractwoW bractwo = Obiekt<BractwoW>("BractwoW");
 		bractwo.IleRazKupiono = kupiono;
 		DoMiasta();
 		Wejdz(1);
@@ -109,8 +108,8 @@ public class CityTests
 		Warz();
 		Assert.Equal("Languages 342", Teksty("BractwoW.GUI_S[23]").Single());
 		Assert.Equal(1, bractwo.ZdolnosciBractwa[1].KtoryRaz);
-		Assert.Equal(10, Find<TubeStim>("TubeStim").Public);
-		Assert.Equal(12, Find<GUIFilm>("GUIFilm").Public);
+		Assert.Equal(10, Obiekt<TubeStim>("TubeStim").Public);
+		Assert.Equal(12, Obiekt<GUIFilm>("GUIFilm").Public);
 		Zamknij(bractwo);
 		Assert.Empty(Teksty("BractwoW."));
 		Assert.Equal(3, Teksty("Miasto.").Length);
@@ -213,11 +212,11 @@ public class CityTests
 		PlayerPrefs.SetInt("Nie_Wczytuj_Do_Pierwszedo_Zapisu", 0);
 		Player.Load("Gra");
 		Player.Frames(2);
-		Powiadomienia powiadomienia = Find<Powiadomienia>("Powiadomienia");
-		Assert.Equal(6, Find<GUIFilm>("GUIFilm").Public);
-		Assert.Equal(10, Find<TubeStim>("TubeStim").Public);
-		Assert.Equal(12, Find<GUIBack>("GUIBack").max_exp);
-		Assert.Equal(1.45, Find<GUIVideo>("GUIVideo").wiecejDoswiadczenia_BractwoW, 4);
+		Powiadomienia powiadomienia = Obiekt<Powiadomienia>("Powiadomienia");
+		Assert.Equal(6, Obiekt<GUIFilm>("GUIFilm").Public);
+		Assert.Equal(10, Obiekt<TubeStim>("TubeStim").Public);
+		Assert.Equal(12, Obiekt<GUIBack>("GUIBack").max_exp);
+		Assert.Equal(1.45, Obiekt<GUIVideo>("GUIVideo").wiecejDoswiadczenia_BractwoW, 4);
 		Assert.Equal(6, powiadomienia.wiekszaSzansa_BractwoW);
 		Assert.Equal(1.4, powiadomienia.wiecejWidzow_BractwoW, 4);
 		Assert.Empty(Player.Errors);

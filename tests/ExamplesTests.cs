@@ -3,6 +3,7 @@ using System.Linq;
 using GoogleMobileAds.Api;
 using UnityEngine;
 using Xunit;
+using static OfficeTests;
 
 // The "Examples" scene: the chart prototypes, the frame counter, GeyData; and the ads library.
 public class ExamplesTests
@@ -29,7 +30,7 @@ public class ExamplesTests
 		Assert.Equal(7, Count("LineRenderer.GUI_S[1]"));
 		Assert.Equal(12, Count("ExampleClass.tex"));
 		// The highest value's marker is centred on the chart's right edge, 100 of 25..125 up its 300 px.
-		LineRenderer line = GameObject.Find("GUIWykres").GetComponent<LineRenderer>();
+		LineRenderer line = Obiekt<LineRenderer>("GUIWykres");
 		Assert.Equal(new Rect(817, 222, 6, 6), line.GUI_R[1]);
 	}
 
@@ -37,13 +38,13 @@ public class ExamplesTests
 	public void AddingAndRefreshingPointsChangesTheCharts()
 	{
 		Examples();
-		Wykres wykres = GameObject.Find("Wykres").GetComponent<Wykres>();
+		Wykres wykres = Obiekt<Wykres>("Wykres");
 		wykres.suby = 500;
 		wykres.add = true;
-		GUIWykres guiWykres = GameObject.Find("GUIWykres").GetComponent<GUIWykres>();
+		GUIWykres guiWykres = Obiekt<GUIWykres>("GUIWykres");
 		guiWykres.Wartosc.Add(130);
 		guiWykres.refresh = true;
-		GameObject.Find("ExampleClass").GetComponent<ExampleClass>().Wykres.Add(new Wykres2());
+		Obiekt<ExampleClass>("ExampleClass").Wykres.Add(new Wykres2());
 		Player.Do("wait 0.1");
 		Assert.Equal(new[] { "100$", "500$", "900$" }, Texts("Wykres."));
 		Assert.Equal(5, Count("Wykres.GUI_S[2]"));
@@ -61,7 +62,7 @@ public class ExamplesTests
 	public void WykresKeepsTheLastEightPoints()
 	{
 		Examples();
-		Wykres wykres = GameObject.Find("Wykres").GetComponent<Wykres>();
+		Wykres wykres = Obiekt<Wykres>("Wykres");
 		for (int suby = 300; suby <= 700; suby += 100)
 		{
 			wykres.suby = suby;
@@ -79,7 +80,7 @@ public class ExamplesTests
 		Player.Control label = Player.Controls.Single(c => c.Style == "FramesPerSecond.style");
 		Assert.Equal("30", label.Text);
 		// 25 to 44 frames a second show yellow.
-		Assert.Equal(new Color(1, 1, 0, 1), GameObject.Find("FramesPerSecond").GetComponent<FramesPerSecond>().style.normal.textColor);
+		Assert.Equal(new Color(1, 1, 0, 1), Obiekt<FramesPerSecond>("FramesPerSecond").style.normal.textColor);
 	}
 
 	[Fact]

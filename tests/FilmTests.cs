@@ -2,14 +2,13 @@ using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static OfficeTests;
 
 // The film screen (GUIFilm) with its vlog, tag and sport pages, in a game registered as a new player would.
 public class FilmTests
 {
-	static GUIFilm Film() { return GameObject.Find("GUIFilm").GetComponent<GUIFilm>(); }
+	static GUIFilm Film() { return Obiekt<GUIFilm>("GUIFilm"); }
 	static Video Ostatni() { return Film().guiVideo.VideoList.Last(); }
-	static string[] Teksty(string styl) { return OfficeTests.Teksty(styl); }
-	static void Klik(string styl) { OfficeTests.Klik(styl); }
 	static void Banner(string tekst) { Assert.Equal(new[] { tekst }, Teksty("GUIBack.GUI_S[13]")); }
 	// Typed text replaces the placeholder label, so the controls after it move up a number from the next frame.
 	static void Typ(string styl, string tekst) { Player.Do("type " + OfficeTests.Nr(styl) + " " + tekst); Player.Frame(); }
@@ -36,7 +35,7 @@ public class FilmTests
 	// The film skills bought in the career screen with the points that level-ups give.
 	static void Kup(params int[] filmy)
 	{
-		GUIKariera kariera = GameObject.Find("GUIKariera").GetComponent<GUIKariera>();
+		GUIKariera kariera = Obiekt<GUIKariera>("GUIKariera");
 		kariera.PunktyExpa = filmy.Sum(i => kariera.MaskGUI.IndexExp_Filmy[i].WymaganePunkty);
 		Klik("GUIUpBelka.GUI_S[2]");
 		Player.Do("wait 3");
@@ -122,11 +121,11 @@ public class FilmTests
 	{
 		OfficeTests.NowyGracz();
 		Tagi tagi = Film().tagi;
-		int listy = GameObject.Find("CentrumPowiadomien").GetComponent<CentrumPowiadomien>().Wiadomosci.Count;
+		int listy = Obiekt<CentrumPowiadomien>("CentrumPowiadomien").Wiadomosci.Count;
 		Kup(0, 2);
 		Player.Do("wait 3");
 		Proponowane p = tagi.Proponowane_NagrajTag.Single();
-		Assert.Equal(listy + 1, GameObject.Find("CentrumPowiadomien").GetComponent<CentrumPowiadomien>().Wiadomosci.Count);
+		Assert.Equal(listy + 1, Obiekt<CentrumPowiadomien>("CentrumPowiadomien").Wiadomosci.Count);
 		Otworz(2);
 		Klik("Tagi.GUI_S[3]");
 		Player.Do("wait 2");

@@ -7,7 +7,6 @@ using static OfficeTests;
 // The catalogue of the scene: prices 30, 60, 90, ... (three times 10, 20, 30, ...); a new player has 100 coins.
 public class GamesTests
 {
-	static T Obiekt<T>(string nazwa) where T : Component { return GameObject.Find(nazwa).GetComponent<T>(); }
 
 	// The top bar's Games button, then Render: the shop.
 	internal static void Gry() { Klik("GUIUpBelka.GUI_S[4]"); Player.Do("wait 3"); }
@@ -26,7 +25,6 @@ public class GamesTests
 		Player.Do("wait 2");
 	}
 
-	static string[] Teksty(string prefix) { return Player.Controls.Where(c => c.Style.StartsWith(prefix)).Select(c => c.Text).ToArray(); }
 	static string[] Filmy() { return Teksty("GUIVideo.GUI_S[0]"); }
 	static string Komunikat() { return Teksty("GUIBack.GUI_S[13]").Single(); }
 

@@ -4,16 +4,15 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static OfficeTests;
 
 // Issue 11: toasts (Powiadomienia), the message centre (CentrumPowiadomien) and letters (CP_NewList) in a registered game.
 public class NotificationTests
 {
 	readonly StringWriter log = new StringWriter();
 
-	static T Find<T>(string name) where T : class { return GameObject.Find(name).GetComponent<T>(); }
-	static string[] Teksty(string style) { return Player.Controls.Where(c => c.Style == style).Select(c => c.Text).ToArray(); }
 	static string Licznik() { return Teksty("GUIUpBelka.GUI_S[9]").Single(); }
-	static string Znaczek() { return Find<GUIUpBelka>("GUIUpBelka").GUI_S[9].normal.background.name; }
+	static string Znaczek() { return Obiekt<GUIUpBelka>("GUIUpBelka").GUI_S[9].normal.background.name; }
 
 	// Frames until the toast shows (at most a minute of play).
 	static void CzekajNaToast()
@@ -36,14 +35,14 @@ public class NotificationTests
 		OfficeTests.NowyGracz().suby = 1000;
 		Assert.Equal("", Licznik());
 		NagrajFilm();
-		Assert.Equal(1, Find<Powiadomienia>("Powiadomienia").kolejka);
+		Assert.Equal(1, Obiekt<Powiadomienia>("Powiadomienia").kolejka);
 		Assert.Equal(new[] { "Languages 65" }, Teksty("Powiadomienia.GUI_S[7]"));
 		Assert.Equal(new[] { "Languages 70", "Languages 71" }, Teksty("Powiadomienia.GUI_S[8]"));
 		Assert.Equal("1", Licznik());
 		Assert.Equal("GUIUpBelka.GUI_S[9].onHover", Znaczek());
-		Assert.Equal("Listy 1 Temat", Find<CentrumPowiadomien>("CentrumPowiadomien").Wiadomosci.Single().Temat);
+		Assert.Equal("Listy 1 Temat", Obiekt<CentrumPowiadomien>("CentrumPowiadomien").Wiadomosci.Single().Temat);
 		Player.Do("wait 4");
-		Assert.Equal(0, Find<Powiadomienia>("Powiadomienia").kolejka);
+		Assert.Equal(0, Obiekt<Powiadomienia>("Powiadomienia").kolejka);
 		Assert.Empty(Player.Errors);
 	}
 
@@ -63,8 +62,8 @@ public class NotificationTests
 		CzekajNaToast();
 		Assert.Equal(new[] { "Languages 65" }, Teksty("Powiadomienia.GUI_S[7]"));
 		Assert.Equal("1", Licznik());
-		Proponowane propozycja = Find<Tagi>("Tagi").Proponowane_NagrajTag.Single();
-		CentrumPowiadomien centrum = Find<CentrumPowiadomien>("CentrumPowiadomien");
+		Proponowane propozycja = Obiekt<Tagi>("Tagi").Proponowane_NagrajTag.Single();
+		CentrumPowiadomien centrum = Obiekt<CentrumPowiadomien>("CentrumPowiadomien");
 		Listy list = centrum.Wiadomosci.Single();
 		Assert.Equal(propozycja.OdKogo, list.Uzytkownik);
 		Assert.Equal("Listy 3 Tekst 0\n\"" + propozycja.Tytul + "\"\nListy 3 Tekst 2\n" + propozycja.OdKogo + "\n", list.text);
@@ -95,7 +94,7 @@ public class NotificationTests
 		OfficeTests.Klik("CentrumPowiadomien.GUI_S[0]");
 		Player.Do("wait 2");
 		Assert.Empty(Teksty("CentrumPowiadomien.GUI_S[2]"));
-		Assert.False(Find<CentrumPowiadomien>("CentrumPowiadomien").CP);
+		Assert.False(Obiekt<CentrumPowiadomien>("CentrumPowiadomien").CP);
 		Assert.Equal("", Licznik());
 		Assert.Null(GameObject.Find("0"));
 		Assert.Empty(Player.Errors);
@@ -105,9 +104,9 @@ public class NotificationTests
 	// (+ gain, - loss) once `ile` toasts changed the count; each change is also counted unread.
 	static List<int> Zmiany(float suby, int ile)
 	{
-		GUIBack back = Find<GUIBack>("GUIBack");
-		Powiadomienia toast = Find<Powiadomienia>("Powiadomienia");
-		CentrumPowiadomien centrum = Find<CentrumPowiadomien>("CentrumPowiadomien");
+		GUIBack back = Obiekt<GUIBack>("GUIBack");
+		Powiadomienia toast = Obiekt<Powiadomienia>("Powiadomienia");
+		CentrumPowiadomien centrum = Obiekt<CentrumPowiadomien>("CentrumPowiadomien");
 		List<int> zmiany = new List<int>();
 		for (int i = 0; i < 500 && zmiany.Count < ile; i++)
 		{
@@ -137,7 +136,7 @@ public class NotificationTests
 		Assert.All(zmiany.Where(z => z > 0), z => Assert.InRange(z, 10, 17));
 		Assert.All(zmiany.Where(z => z < 0), z => Assert.InRange(-z, 12, 18));
 		// Each change leaves its entry (a row without a button) in the centre.
-		Assert.Equal(zmiany.Count, Find<CentrumPowiadomien>("CentrumPowiadomien").Wiadomosci.Count);
+		Assert.Equal(zmiany.Count, Obiekt<CentrumPowiadomien>("CentrumPowiadomien").Wiadomosci.Count);
 		Assert.Empty(Player.Errors);
 	}
 
@@ -145,7 +144,7 @@ public class NotificationTests
 	public void GuildSkillsRuleOutLossesAndMultiplyGains()
 	{
 		OfficeTests.NowyGracz();
-		Powiadomienia toast = Find<Powiadomienia>("Powiadomienia");
+		Powiadomienia toast = Obiekt<Powiadomienia>("Powiadomienia");
 		toast.wiekszaSzansa_BractwoW = 40;
 		toast.wiecejWidzow_BractwoW = 2;
 		// 5000 subscribers: tier 1000-10000, divisor 1.6: (int)((int)Range(200, 350) / 1.6) = 125..218, doubled.
@@ -160,7 +159,7 @@ public class NotificationTests
 	{
 		OfficeTests.NowyGracz();
 		Player.Out = log;
-		CP_NewList listy = Find<CP_NewList>("CP_NewList");
+		CP_NewList listy = Obiekt<CP_NewList>("CP_NewList");
 		listy.LanguagesFile = Enumerable.Repeat(new TextAsset(string.Join("\n",
 			"// komentarz", "", "#List_4_Start [Szablon A]", "* True", "& True", "^ Listy.png", "$ Temat A;", "% Nadawca A;",
 			"_ Linia 1;", "_ #1 reszta;", "_ #0;", "#List_4_End", "#List_6_Start [Szablon C]", "* F", "^ X", "#List_6_End",
@@ -179,7 +178,7 @@ public class NotificationTests
 			log.ToString().Split('\n').Select(l => l.TrimEnd('\r')).Where(l => l.StartsWith("Error") || l.StartsWith("Wprowadź")));
 		// "#d" takes the whole line's place with variable d.
 		listy.NewsPierwszeWideo(0, "Nadawca C", new List<ZmiennaListy> { new ZmiennaListy { Text = "zero" }, new ZmiennaListy { Text = "jeden" } });
-		Listy list = Find<CentrumPowiadomien>("CentrumPowiadomien").Wiadomosci.Single();
+		Listy list = Obiekt<CentrumPowiadomien>("CentrumPowiadomien").Wiadomosci.Single();
 		Assert.Equal(("Nadawca C", "Linia 1\njeden\nzero\n", 4), (list.Uzytkownik, list.text, list.IdTypListu));
 	}
 }

@@ -44,7 +44,7 @@ public class OfficeTests
 		Klik("Register.GUI_S[1]");
 		Player.Do("wait 3");
 		Assert.Equal(3, Application.loadedLevel);
-		return GameObject.Find("GUIBack").GetComponent<GUIBack>();
+		return Obiekt<GUIBack>("GUIBack");
 	}
 
 	// The number of the control drawn in that style, once it shows (animations bring controls in over a few seconds).
@@ -56,6 +56,7 @@ public class OfficeTests
 	}
 
 	internal static void Klik(string style) { Player.Do("click " + Nr(style)); }
+	internal static T Obiekt<T>(string nazwa) where T : class { return GameObject.Find(nazwa).GetComponent<T>(); }
 	internal static string[] Teksty(string prefix) { return Player.Controls.Where(c => c.Style.StartsWith(prefix)).Select(c => c.Text).ToArray(); }
 
 	[Fact]

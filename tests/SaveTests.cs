@@ -9,7 +9,6 @@ using static OfficeTests;
 // Issue 9: the rest screen (Odpoczynek) ends the day and saves; Menu's Load brings the game back through LoadGame.
 public class SaveTests
 {
-	static T Obiekt<T>(string nazwa) where T : Component { return GameObject.Find(nazwa).GetComponent<T>(); }
 
 	// The top bar's Rest button; a click anywhere on the summary goes on to the next day.
 	static void Odpocznij() { Klik("GUIUpBelka.GUI_S[6]"); Player.Do("wait 3"); }

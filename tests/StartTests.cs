@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static OfficeTests;
 
 // Issue 3: the start, the language picker and the Menu, played through the scene builders and the player's commands.
 public class StartTests
@@ -35,7 +36,6 @@ public class StartTests
 
 	static bool Drawn(string kind, string text) { return Player.Controls.Any(c => c.Kind == kind && c.Text == text); }
 
-	static T Find<T>(string name) where T : class { return GameObject.Find(name).GetComponent<T>(); }
 
 	// Picker: English and start; Menu: its start button, then the notice's left button.
 	static void ToMainMenu()
@@ -51,7 +51,7 @@ public class StartTests
 	{
 		Launch();
 		Assert.Equal("Intro", Application.loadedLevelName);
-		SelectLanguages picker = Find<SelectLanguages>("Intro");
+		SelectLanguages picker = Obiekt<SelectLanguages>("Intro");
 		var buttons = new[] { ("Polski", 2, 0), ("English", 3, 1), ("Deutsch", 6, 4), ("Français", 9, 5), ("Español", 7, 2), ("Nederlands", 8, 3) };
 		foreach (var (name, style, id) in buttons)
 		{
@@ -87,7 +87,7 @@ public class StartTests
 		Launch();
 		Click("English");
 		Click("Start your adventure!");
-		Menu menu = Find<Menu>("Menu");
+		Menu menu = Obiekt<Menu>("Menu");
 		Click("Languages 5");
 		Assert.Equal("menu", menu.menu);
 		Click("Languages 1");
@@ -109,7 +109,7 @@ public class StartTests
 		Launch();
 		PlayerPrefs.SetInt("Have_Save", 1);
 		ToMainMenu();
-		Assert.Equal("Menu.GUI_S[5].onNormal", Find<Menu>("Menu").GUI_S[5].normal.background.name);
+		Assert.Equal("Menu.GUI_S[5].onNormal", Obiekt<Menu>("Menu").GUI_S[5].normal.background.name);
 		Click("Languages 6");
 		Assert.Equal("Gra", Application.loadedLevelName);
 	}
@@ -119,7 +119,7 @@ public class StartTests
 	{
 		Launch();
 		ToMainMenu();
-		Menu menu = Find<Menu>("Menu");
+		Menu menu = Obiekt<Menu>("Menu");
 		Click("Languages 7");
 		Assert.Equal("info", menu.menu);
 		Click("Languages 9");
@@ -157,7 +157,7 @@ public class StartTests
 	{
 		Launch();
 		ToMainMenu();
-		Menu menu = Find<Menu>("Menu");
+		Menu menu = Obiekt<Menu>("Menu");
 		Click("Languages 5");
 		Assert.Equal("newgame", menu.menu);
 		for (int i = 11; i <= 23; i += 2)
@@ -172,9 +172,9 @@ public class StartTests
 		Click("", "Register.GUI_S[11]");
 		Click("", "Register.GUI_S[20]", 1);
 		// An empty name, or the placeholder (longer than the 10 letters the field takes), is not accepted.
-		Register reg = Find<Register>("Register");
+		Register reg = Obiekt<Register>("Register");
 		Assert.False(reg.EnabledRegister);
-		reg.PlayerName = Find<Languages>("Languages").TextString[28];
+		reg.PlayerName = Obiekt<Languages>("Languages").TextString[28];
 		Player.Frame();
 		Assert.False(reg.EnabledRegister);
 		Player.Do("type " + Player.Controls.First(c => c.Kind == "TextArea").Number + " Ala");

@@ -9,6 +9,7 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using UnityEngine;
 using Xunit;
+using static OfficeTests;
 
 public class StatsTests : IDisposable
 {
@@ -107,14 +108,14 @@ public class StatsTests : IDisposable
 	{
 		Server("1");
 		OfficeTests.NowyGracz();
-		DeleteDame usun = GameObject.Find("Canvas").GetComponent<DeleteDame>();
+		DeleteDame usun = Obiekt<DeleteDame>("Canvas");
 		Until(() => usun.ReturnFuction == "1");
 		Player.Do("wait 1");
 		Assert.True(Shown("AlertWindow") && !Shown("Delete1") && !usun.alert.enabled);
 		Player.Do("quit");
 		Server("0");
 		Start("Gra");
-		usun = GameObject.Find("Canvas").GetComponent<DeleteDame>();
+		usun = Obiekt<DeleteDame>("Canvas");
 		Player.Do("wait 1");
 		Assert.True(Shown("AlertWindow") && !Shown("Delete1") && !usun.alert.enabled);
 		Assert.Equal("", usun.ReturnFuction);
@@ -122,7 +123,7 @@ public class StatsTests : IDisposable
 		PlayerPrefs.SetInt("NextTest", DateTime.Now.DayOfYear);
 		Player.Do("quit");
 		Start("Gra");
-		usun = GameObject.Find("Canvas").GetComponent<DeleteDame>();
+		usun = Obiekt<DeleteDame>("Canvas");
 		Until(() => usun.ReturnFuction == "0");
 		Player.Do("wait 1");
 		Assert.True(Shown("Delete1") && !Shown("AlertWindow"));
@@ -134,7 +135,7 @@ public class StatsTests : IDisposable
 	public void AlertSlidesInAfterItsTimeTurnsItsPagesAndCloses()
 	{
 		OfficeTests.NowyGracz();
-		Alert alert = GameObject.Find("AlertWindow").GetComponent<Alert>();
+		Alert alert = Obiekt<Alert>("AlertWindow");
 		float dol = alert.transform.localPosition.y;
 		Player.Frames((int)(alert.TimeNewGame * 30) - 5);
 		Assert.Equal(dol, alert.transform.localPosition.y);
@@ -160,7 +161,7 @@ public class StatsTests : IDisposable
 	public void AdSnakePlaysAfterItsTimeAndItsLinkPrints()
 	{
 		OfficeTests.NowyGracz();
-		AdSnake snake = GameObject.Find("AdSnake").GetComponent<AdSnake>();
+		AdSnake snake = Obiekt<AdSnake>("AdSnake");
 		Player.Frames((int)(snake.TimeAdSnake * 30) - 5);
 		Assert.Equal(0, snake.MobileMoviePlayer.Plays);
 		Assert.False(Shown("AdsUI"));
@@ -176,7 +177,7 @@ public class StatsTests : IDisposable
 	public void WithoutTheServerTheGameRunsOnThroughTheErrorPaths()
 	{
 		Start("Menu");
-		AnalyticsBase baza = GameObject.Find("Analytics").GetComponent<AnalyticsBase>();
+		AnalyticsBase baza = Obiekt<AnalyticsBase>("Analytics");
 		// A refused connection: the register is given up and tried again from a new id.
 		Until(() => Said("Log Error: couldn't connect to host") >= 2);
 		Assert.False(File.Exists(IdFile));
@@ -186,7 +187,7 @@ public class StatsTests : IDisposable
 		Until(() => Said("Log Login to: a1B2c3D4e5") >= 2);
 		Assert.Equal(0, Said("Log Bralenix"));
 		OfficeTests.NowyGracz();
-		Until(() => GameObject.Find("Canvas").GetComponent<DeleteDame>().ReturnFuction == "ERROR");
+		Until(() => Obiekt<DeleteDame>("Canvas").ReturnFuction == "ERROR");
 		Player.Do("wait 1");
 		Assert.Equal(0, PlayerPrefs.GetInt("NextTest"));
 		Assert.Empty(Player.Errors);
@@ -197,7 +198,7 @@ public class StatsTests : IDisposable
 	{
 		Server("0");
 		Start("Menu");
-		Analytics an = GameObject.Find("Analytics").GetComponent<Analytics>();
+		Analytics an = Obiekt<Analytics>("Analytics");
 		string znaki = string.Concat(an.Litery_male.Concat(an.Litery_duze).Concat(an.Znaki_Specjalne)) + "0123456789";
 		string wszystkie = "";
 		for (int i = 0; i < 100; i++)
@@ -220,7 +221,7 @@ public class StatsTests : IDisposable
 		File.WriteAllText(Path.Combine(serverData, "ids.txt"), "taken\n");
 		Server("0");
 		Start("Menu");
-		Analytics an = GameObject.Find("Analytics").GetComponent<Analytics>();
+		Analytics an = Obiekt<Analytics>("Analytics");
 		Player.Frame();
 		an.Generate = false;
 		an.KeyGenerate = "taken";
