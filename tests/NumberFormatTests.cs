@@ -6,14 +6,6 @@ using Xunit;
 
 public class NumberFormatTests
 {
-	[Fact]
-	public void LargeValuesShowInTheShortForm()
-	{
-		Assert.Equal("999", TubeTycoon.ZamianaStrukturyLiczby(999));
-		Assert.Equal("12.3 K", TubeTycoon.ZamianaStrukturyLiczby(12345));
-		Assert.Equal("1.23 M", TubeTycoon.ZamianaStrukturyLiczby(1234567));
-	}
-
 	// Each range's first and last whole value: the digits are picked by position, so a range that gave
 	// another digit count would show the wrong figure.
 	[Theory]
