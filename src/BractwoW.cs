@@ -318,15 +318,14 @@ public class BractwoW : MonoBehaviour
                     // case shows onFocused, and the click then does nothing.
                     if (GUI_S[4].normal.background == GUI_S[4].onActive.background)
                     {
-                        // Coins come off here with no check. The only guard is the background set
-                        // when the panel opened, so the coin balance must not fall between opening
-                        // and clicking.
+                        // Coins come off here with no check of their own. The only guard is the
+                        // background set when the panel opened (and turned off below once paid), so
+                        // the coin balance must not fall between opening and clicking.
                         guiBack.monety = guiBack.monety - CenaBarctwa;
 
                         // Odejmuje z Odpoczynek.cs
                         odpoczynek.bractwo = odpoczynek.bractwo - CenaBarctwa;
 
-                        // Paid: a second tap while the panel slides away charges nothing.
                         GUI_S[4].normal.background = GUI_S[4].onFocused.background;
                         AnimOnPotion = true;
                     }
