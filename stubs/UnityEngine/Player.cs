@@ -49,6 +49,7 @@ namespace UnityEngine
 			foreach (GameObject o in objects) o.DestroyTree();
 			objects = new List<GameObject>();
 			coroutines.Clear();
+			Controls = new List<Control>();
 			Application.loadedLevel = index;
 			Application.loadedLevelName = scenes[index].Key;
 			levelLoadTime = Time.time;
@@ -222,8 +223,10 @@ namespace UnityEngine
 
 		public static void Run(TextReader input)
 		{
-			// The device starts: frames run until the first screen is drawn.
+			// The device starts: frames run until the first screen is drawn (a scene loaded on the way clears the
+			// screen), and one more, as a first OnGUI may draw a one-off screen (Menu's StartGUI).
 			for (int n = 0; n < 30 && Controls.Count == 0; n++) Frame();
+			Frame();
 			string line;
 			while ((line = input.ReadLine()) != null)
 				if (!Do(line)) return;
