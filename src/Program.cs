@@ -279,7 +279,7 @@ public static class Program
 		maska.IndexExp_Gry = drzewo("IndexExp_Gry", 11);
 		Style(maska.GUI_S[2], "ElemetyMask.GUI_S[2]");
 		Zgas(maska);
-		lockElement.em = maska;
+		lockElement.em = maska; lockElement.update = true; // locks computed once at start, from the skills LoadGame restores
 
 		Placeholders(odpoczynek, 18);
 		odpoczynek.guiBack = back; odpoczynek.guiKariera = kariera; odpoczynek.guiUpBelka = belka; odpoczynek.guiVideo = video; odpoczynek.guiFilm = film;
