@@ -175,6 +175,11 @@ namespace UnityEngine
 			{
 				case "show":
 					foreach (Control c in Controls) Out.WriteLine(c);
+					// The uGUI overlay: its buttons (for press) and texts on active objects.
+					foreach (GameObject g in objects.Where(g => !g.destroyed && g.activeInHierarchy))
+						foreach (Component c in g.components)
+							if (c is UI.Button) Out.WriteLine("press " + g.name);
+							else if (c is UI.Text && ((UI.Text)c).text != "") Out.WriteLine("Text " + g.name + " \"" + ((UI.Text)c).text + "\"");
 					break;
 				case "click":
 				case "type":
