@@ -211,7 +211,12 @@ namespace UnityEngine
 					Frame();
 					break;
 				case "wait":
-					Frames((int)Math.Round(float.Parse(p[1], CultureInfo.InvariantCulture) / Time.step));
+					// Frames take no real time here, but a request in flight does: each frame gives it a moment.
+					for (int n = (int)Math.Round(float.Parse(p[1], CultureInfo.InvariantCulture) / Time.step); n > 0; n--)
+					{
+						if (coroutines.Any(c => c.waitingFor is WWW && !((WWW)c.waitingFor).isDone)) System.Threading.Thread.Sleep(10);
+						Frame();
+					}
 					break;
 				case "prefs":
 					foreach (string line in PlayerPrefs.Lines()) Out.WriteLine(line);
