@@ -211,10 +211,10 @@ namespace UnityEngine
 					Frame();
 					break;
 				case "wait":
-					// Frames take no real time here, but a request in flight does: each frame gives it a moment.
+					// Frames take no real time here, but a request in flight does: each frame gives it up to 10 ms to finish.
 					for (int n = (int)Math.Round(float.Parse(p[1], CultureInfo.InvariantCulture) / Time.step); n > 0; n--)
 					{
-						if (coroutines.Any(c => c.waitingFor is WWW && !((WWW)c.waitingFor).isDone)) System.Threading.Thread.Sleep(10);
+						foreach (WWW www in coroutines.Select(c => c.waitingFor).OfType<WWW>()) www.task.Wait(10);
 						Frame();
 					}
 					break;

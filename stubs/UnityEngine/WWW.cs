@@ -16,7 +16,7 @@ namespace UnityEngine
 	public class WWW
 	{
 		static readonly HttpClient client = new HttpClient { Timeout = System.TimeSpan.FromSeconds(10) };
-		readonly Task task;
+		internal readonly Task task;
 		public string error { get; private set; }
 		public string text { get; private set; }
 		public bool isDone { get { return task.IsCompleted; } }
