@@ -67,10 +67,10 @@ public static class Program
 		menu.IdWersjaSave = "1";
 		// The main buttons and the title fade in after the start button (Animation_Menu sets MenuOn
 		// only while GUI_C[0] rises).
-		foreach (int i in new[] { 0, 8, 9 }) menu.GUI_C[i] = new Color(1, 1, 1, 0);
+		Alpha(menu.GUI_C, 0, 8, 9);
 		// With a save the load button takes its on-state look (Menu.Start swaps the backgrounds).
-		menu.GUI_S[5].normal.background = new Texture2D(1, 1) { name = "Menu.GUI_S[5].normal" };
-		menu.GUI_S[5].onNormal.background = new Texture2D(1, 1) { name = "Menu.GUI_S[5].onNormal" };
+		menu.GUI_S[5].normal.background = Tex("Menu.GUI_S[5].normal");
+		menu.GUI_S[5].onNormal.background = Tex("Menu.GUI_S[5].onNormal");
 
 		Placeholders(reg, 34);
 		reg.menu = menu;
@@ -80,7 +80,7 @@ public static class Program
 		Placeholders(okno, 11);
 		okno.menu = menu;
 		okno.GUI_R[0] = new Rect(0, 480, 0, 0);
-		okno.GUI_C[6] = new Color(1, 1, 1, 0);
+		Alpha(okno.GUI_C, 6);
 
 		video.Anim = menu;
 		video.register = reg;
@@ -186,7 +186,7 @@ public static class Program
 		Placeholders(okno, 11);
 		okno.guiGra = gra;
 		okno.GUI_R[0] = new Rect(0, 480, 0, 0);
-		okno.GUI_C[6] = new Color(1, 1, 1, 0);
+		Alpha(okno.GUI_C, 6);
 
 		// The catalogue: seven categories, 9+13+6+7+8+4+3 games, so the rows OdblokowanieKategorii unlocks (10-56) are games of categories 2-7.
 		Placeholders(tube, 23);
