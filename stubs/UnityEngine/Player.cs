@@ -44,12 +44,18 @@ namespace UnityEngine
 
 		public static void Load(string name) { Load(SceneIndex(name)); }
 
-		public static void Load(int index)
+		// The loaded scene's objects go, with their coroutines and the screen they drew.
+		static void Unload()
 		{
 			foreach (GameObject o in objects) o.DestroyTree();
 			objects = new List<GameObject>();
 			coroutines.Clear();
 			Controls = new List<Control>();
+		}
+
+		public static void Load(int index)
+		{
+			Unload();
 			Application.loadedLevel = index;
 			Application.loadedLevelName = scenes[index].Key;
 			levelLoadTime = Time.time;
@@ -246,12 +252,9 @@ namespace UnityEngine
 		// For tests: a fresh device with the PlayerPrefs found in Application.persistentDataPath.
 		public static void Reset()
 		{
-			foreach (GameObject o in objects) o.DestroyTree();
-			objects = new List<GameObject>();
+			Unload();
 			scenes.Clear();
-			coroutines.Clear();
 			Errors.Clear();
-			Controls = new List<Control>();
 			pendingLevel = -1;
 			nextTarget = null;
 			nextTyped = null;
