@@ -52,6 +52,7 @@ public class GUIBack : MonoBehaviour {
 	public float time;
 	
 	Rect wartosc;
+	bool pelnaEnergia;
 	
 	// Profil z PlayerPrefs tak, jak zapisal go Register; LoadGame nadpisuje go w Start, gdy jest zapis.
 	void Awake ()
@@ -63,8 +64,6 @@ public class GUIBack : MonoBehaviour {
 		dni = PlayerPrefs.GetInt("Dni_##");
 		max_ener = PlayerPrefs.GetInt("Max_Ener_##");
 		now_ener = PlayerPrefs.GetFloat("Now_Ener_##");
-		real_exp = max_exp;
-		now_exp = max_exp;
 	}
 	
 	void Start ()
@@ -83,6 +82,13 @@ public class GUIBack : MonoBehaviour {
 	// Komunikat: wjezdza i pojawia sie, trzyma sie 3 s, potem znika; nowy komunikat zeruje time, alfe i PrzesunNapis.
 	void Update ()
 	{
+		// Dzien zaczyna sie z pelna energia przy limicie, ktory BractwoW ustawia dopiero w swoim Start.
+		if(!pelnaEnergia)
+		{
+			real_exp = max_exp;
+			now_exp = max_exp;
+			pelnaEnergia = true;
+		}
 		if(AnimKomunikat)
 		{
 			time += Time.deltaTime;

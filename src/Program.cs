@@ -226,6 +226,8 @@ public static class Program
 		film.GUI_R[1] = new Rect(15, 0, 206, 0);
 		film.GUI_R[5] = new Rect(15, 0, 0, 0);
 		film.GUI_R[10] = new Rect(0, 384, 61, 96);
+		// A swipe starts in the pages' area under the tabs (rect 6), above the back button's row.
+		film.GUI_R[6] = new Rect(0, 60, 854, 324);
 		Zgas(film);
 
 		// Word lists: only their lengths come from the scene (the texts come from LanguagesTitle: 40 adjectives, 40 nouns, 70 tags, 54 topics, 1 verb).

@@ -22,7 +22,7 @@ public class CityTests
 	}
 
 	// Select a place, then select it again to enter.
-	static void Wejdz(int i)
+	internal static void Wejdz(int i)
 	{
 		Miejsce(i);
 		Miejsce(i);
@@ -31,7 +31,7 @@ public class CityTests
 
 	// A player with coins who owns the career element the guild asks for (and has bought so many sets, as LoadGame
 	// restores them), at the open guild.
-	static BractwoW Bractwo(float monety, int kupiono = 0)
+	internal static BractwoW Bractwo(float monety, int kupiono = 0)
 	{
 		NowyGracz().monety = monety;
 		Obiekt<ElemetyMask>("ElemetyMask").IndexExp_Inne[1].IndexColor = Color.white;
@@ -43,7 +43,7 @@ public class CityTests
 	}
 
 	// Pays, picks a set (1-3) and a potion (1-2).
-	static void Wybierz(int zestaw, int mikstura)
+	internal static void Wybierz(int zestaw, int mikstura)
 	{
 		foreach (string styl in new[] { "BractwoW.GUI_S[4]", "BractwoW.GUI_S[" + (7 + zestaw) + "]", "BractwoW.GUI_S[" + (14 + mikstura) + "]" })
 		{
@@ -53,14 +53,14 @@ public class CityTests
 	}
 
 	// The brewing ends with the skill shown.
-	static void Warz()
+	internal static void Warz()
 	{
 		Klik("BractwoW.GUI_S[18]");
 		Player.Do("wait 5");
 	}
 
 	// The rising particles are drawn before the close button and change its number: tap until it takes.
-	static void Zamknij(BractwoW bractwo)
+	internal static void Zamknij(BractwoW bractwo)
 	{
 		for (int i = 0; i < 10 && !bractwo.AnimOff; i++)
 			Klik("BractwoW.GUI_S[26]");

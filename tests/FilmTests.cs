@@ -243,8 +243,24 @@ public class FilmTests
 		{
 			Klik("GUIFilm.GUI_S[" + zakladka + "]");
 			Player.Do("wait 2");
-			string[] strony = Player.Controls.Select(c => c.Style.Split('.')[0] + ".").Where(s => s == "Vlogi." || s == "Tagi." || s == "Sport.").Distinct().ToArray();
-			Assert.Equal(strona == "" ? new string[0] : new[] { strona }, strony);
+			Assert.Equal(strona == "" ? new string[0] : new[] { strona }, Strony());
+		}
+	}
+
+	// The pages drawn (the empty fourth page draws none).
+	static string[] Strony() { return Player.Controls.Select(c => c.Style.Split('.')[0] + ".").Where(s => s == "Vlogi." || s == "Tagi." || s == "Sport.").Distinct().ToArray(); }
+
+	// A swipe across the pages steps to the neighbouring tab; a short one springs back.
+	[Fact]
+	public void SwipeStepsToTheNeighbouringPage()
+	{
+		OfficeTests.NowyGracz();
+		Otworz();
+		foreach (var (przesun, strona) in new[] { ("800 250 50 250", "Tagi."), ("800 250 780 250", "Tagi."), ("50 250 800 250", "Vlogi.") })
+		{
+			Player.Do("drag " + przesun);
+			Player.Do("wait 2");
+			Assert.Equal(new[] { strona }, Strony());
 		}
 	}
 

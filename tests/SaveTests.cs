@@ -86,6 +86,23 @@ public class SaveTests
 		Assert.Empty(Player.Errors);
 	}
 
+	// The guild's energy skill raises the cap to 10; the rest fills it, and a Load starts the day full at that cap.
+	[Fact]
+	public void LoadStartsTheDayFullAtTheGuildsEnergyCap()
+	{
+		BractwoW bractwo = CityTests.Bractwo(1000);
+		CityTests.Wybierz(2, 1);
+		CityTests.Warz();
+		CityTests.Zamknij(bractwo);
+		CityTests.Wejdz(0);
+		Odpocznij();
+		Dalej();
+		Assert.Equal(new[] { "10 / 10" }, Teksty("GUIBack.GUI_S[4]"));
+		Wczytaj();
+		Assert.Equal(new[] { "10 / 10" }, Teksty("GUIBack.GUI_S[4]"));
+		Assert.Empty(Player.Errors);
+	}
+
 	[Fact]
 	public void NewGameOverAnOldSaveStartsFromTheStartingValues()
 	{
