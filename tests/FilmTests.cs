@@ -148,7 +148,8 @@ public class FilmTests
 		Klik("Tagi.GUI_S[4]");
 		Player.Do("wait 2");
 		string podpowiedz = Teksty("Tagi.GUI_S[19]").Single();
-		Assert.StartsWith("LanguagesTitle ", podpowiedz);
+		// A title from the tags' table (the code puts a "2" in front of slot 6's, so not always at the start).
+		Assert.Contains("LanguagesTitle ", podpowiedz);
 		Klik("Tagi.GUI_S[12]");
 		Player.Do("wait 2");
 		Assert.Equal(podpowiedz, Ostatni().name);
