@@ -39,7 +39,7 @@ public class Analytics : MonoBehaviour
             lokalizacjaFolderuGlownego = Application.persistentDataPath;
             lokalizacjaFolderuZapasowego = Application.persistentDataPath + "/System/data/TT";
         }
-        else if (Application.platform == RuntimePlatform.WindowsEditor)
+        else // Windows editor and the rest
         {
             lokalizacjaPlikuGlownego = Application.persistentDataPath + "/IdGame.txt";
             lokalizacjaPlikuZapasowego = Application.persistentDataPath + "/System/data/TT/IdTT.txt";
@@ -80,6 +80,7 @@ public class Analytics : MonoBehaviour
                 StreamReader content = new StreamReader(lokalizacjaPlikuZapasowego);
                 string szyldGry = content.ReadToEnd();  ////////////////////////////////// odczuytuje z zawartości z pliku szyldu
                 content.Close();
+                File.WriteAllText(lokalizacjaPlikuGlownego, szyldGry);
             }
         }
         else if (File.Exists(lokalizacjaPlikuZapasowego) == false) // czy jest zapasowy IdGame
@@ -87,6 +88,7 @@ public class Analytics : MonoBehaviour
             StreamReader content2 = new StreamReader(lokalizacjaPlikuGlownego);
             string szyldGry2 = content2.ReadToEnd(); ////////////////////////////////// odczuytuje z zawartości pliku szyldu
             content2.Close();
+            File.WriteAllText(lokalizacjaPlikuZapasowego, szyldGry2);
         }
 
         if (CreateID == true)
@@ -120,7 +122,7 @@ public class Analytics : MonoBehaviour
                 File.WriteAllText(lokalizacjaPlikuGlownego, KeyGenerate);
                 etapCreateIdGame = 3;
             }
-            else if (BazaDanych.Error == "Error: couldn't connect to host")
+            else if (BazaDanych.Error != string.Empty) // a network error or another answer
             {
                 CreateID = false;
                 BazaDanych.Error = string.Empty;

@@ -37,7 +37,7 @@ public class GUIWykres : MonoBehaviour {
         przelicznik = 300f / ((float)max1 - (float)min1);//procenty;
         #region POZYCJONOWANIE WYKRESU
         // Offset that puts min1 on the chart baseline.
-        przesunY = min1 * przelicznik*-1;
+        przesunY = min1 * (GUI_R[0].height / 300f) * przelicznik*-1;
         start = GUI_R[0].height-20 + GUI_R[0].y;
         //roznica gory i dolu
         if (min < 0)
@@ -51,9 +51,9 @@ public class GUIWykres : MonoBehaviour {
         roznica = min2 + max2;
         #endregion
         #region WYLICZANIE PROCENTA
-        // Rounds the range out to multiples of 25, e.g. min 37, max 90 give min1 25, max1 100.
-        // Integer division truncates toward zero, so negatives round up.
-        min1 = (min / 25) * 25;
+        // Rounds the range out to multiples of 25, e.g. min 37, max 90 give min1 25, max1 100,
+        // and min -30 gives min1 -50.
+        min1 = Mathf.FloorToInt(min / 25f) * 25;
         max1 = ((max / 25)+1) * 25;
         #endregion
         // Number of intervals; with one value it is 0 and the x spacing divides by zero.

@@ -451,14 +451,12 @@ public static class Program
 	// The classes no scene of the game names: the chart prototypes, the frame counter and GeyData.
 	static void Examples()
 	{
-		// Wykres charts PunktyWykresu; GUI_R[1] is its plot (y = height, width = 7 steps). SkalaOsiY starts as the
-		// points' range, since the first refresh scales by the value it finds.
+		// Wykres charts PunktyWykresu; GUI_R[1] is its plot (y = height, width = 7 steps).
 		Wykres wykres = new GameObject("Wykres").AddComponent<Wykres>();
 		Placeholders(wykres, 5);
 		wykres.GUI_R[1] = new Rect(0, 200, 350, 0);
 		foreach (int suby in new[] { 100, 150, 130, 200, 260 })
 			wykres.PunktyWykresu.Add(new DataWykres { Suby = suby });
-		wykres.SkalaOsiY = 160;
 		wykres.refresh = true;
 
 		// GUIWykres charts Wartosc in GUI_R[0] (300 high: its scale is worked out in hundredths of 300) through

@@ -23,10 +23,6 @@ public class Wykres : MonoBehaviour {
 	public int               up=0;
 	void SStart()
 	{
-		// Pixels per unit come from the Y scale that is current when this runs. The scale is
-		// replaced with the new range only after this point.
-		PunktToPixe = (GUI_R[1].y/2)/SkalaOsiY;
-		
 		for (int i=0;i<PunktyWykresu.Count;i++)
 		{
 			if (PunktyWykresu[i].Suby<=najmniejszaWartosc)
@@ -37,7 +33,10 @@ public class Wykres : MonoBehaviour {
 			
 		}
 		
-		SkalaOsiY = najwiekszaWartosc - najmniejszaWartosc;
+		// A single point or equal values still give a scale of one.
+		SkalaOsiY = Mathf.Max(najwiekszaWartosc - najmniejszaWartosc, 1);
+		// Pixels per unit come from the new range.
+		PunktToPixe = (GUI_R[1].y/2)/SkalaOsiY;
 		for (int i=0;i<PunktyWykresu.Count;i++)
 		{
 			if (i==0)

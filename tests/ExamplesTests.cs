@@ -52,10 +52,28 @@ public class ExamplesTests
 		Assert.Equal(150, guiWykres.max1);
 		Assert.Equal(15, Count("ExampleClass.tex"));
 
+		// A chart 150 high and a negative value: the range rounds out to -50..150, so -30, the last value, is
+		// marked 20 of its 200 (15 px) up from the chart's foot.
+		guiWykres.GUI_R[0] = new Rect(420, 150, 400, 150);
+		guiWykres.Wartosc.Add(-30);
+		guiWykres.refresh = true;
+		Player.Do("wait 0.1");
+		Assert.Equal(300 - 15 - 3, Obiekt<LineRenderer>("GUIWykres").GUI_R[1].y, 3);
+
 		wykres.PunktyWykresu[0].Suby = 50;
 		wykres.refresh = true;
 		Player.Do("wait 0.1");
 		Assert.Equal(new[] { "50$", "500$", "950$" }, Texts("Wykres."));
+		// The rises are scaled by the new range, 450 to half the plot's 200: 500 ends 500 / 450 of 100 px up.
+		DataWykres ostatni = wykres.PunktyWykresu[wykres.PunktyWykresu.Count - 1];
+		Assert.Equal(200 - 500 * 100 / 450f, ostatni.Position.y - ostatni.triangle.y, 3);
+
+		// Equal values draw flat segments (the first point starts the line).
+		foreach (DataWykres punkt in wykres.PunktyWykresu)
+			punkt.Suby = 70;
+		wykres.refresh = true;
+		Player.Frame();
+		Assert.All(wykres.PunktyWykresu.Skip(1), punkt => Assert.Equal(0, punkt.kat));
 	}
 
 	[Fact]

@@ -94,9 +94,12 @@ public class StatsTests : IDisposable
 		string id = File.ReadAllText(IdFile);
 		Assert.Equal(new[] { id }, Stored("ids.txt"));
 		Player.Do("quit");
+		// The id file lost: its backup brings it back and the start logs in with it.
+		File.Delete(IdFile);
 		Start("Menu");
 		Until(() => Said("Log Bralenix") == 2);
 		Assert.Equal(new[] { id }, Stored("ids.txt"));
+		Assert.Equal(id, File.ReadAllText(IdFile));
 		Assert.EndsWith("\tsystem=andr\tid=" + id, Stored("log.txt")[1]);
 		Assert.Contains("Log Login to: " + id + "\n", output.ToString());
 		Assert.Contains("Log log 2 for " + id + "\n", output.ToString());

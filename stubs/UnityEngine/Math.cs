@@ -93,6 +93,8 @@ namespace UnityEngine
 		public const float PI = (float)Math.PI;
 		public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
 		public static float Atan2(float y, float x) { return (float)Math.Atan2(y, x); }
+		public static int FloorToInt(float f) { return (int)Math.Floor(f); }
+		public static int Max(int a, int b) { return Math.Max(a, b); }
 	}
 
 	public static class Random
