@@ -36,9 +36,7 @@ public class ScaleUI : MonoBehaviour
 		if(proporcjeStart <= proporcjeNew)
 		{
 			oprocentY = 100.0f - ((100.0f*guir.height)/480.0f);
-			// 856 here, unlike 854 elsewhere, makes the derived width slightly smaller than
-			// 854·height/480.
-			odj = (856 * oprocentY) / 100.0f;
+			odj = (854 * oprocentY) / 100.0f;
 			guir = new Rect(UIScreen.x/2 - guir.width/2, 0, 854-odj, UIScreen.y);
 			przesunPosition = new Vector2(guir.x-przesun,0);
 		}
@@ -56,17 +54,18 @@ public class ScaleUI : MonoBehaviour
 	
 	void Update () 
 	{
-		// Recomputes during the first half-second only, presumably while the layout settles. After
-		// that the values stay fixed.
+		// Recomputes during the first half-second only, from the container's current size, while
+		// the layout settles. After that the values stay fixed.
 		if(Time.timeSinceLevelLoad < 0.5f)
 		{
+			UIScreen = new Vector2(UIRect.sizeDelta.x, UIRect.sizeDelta.y);
 			proporcjeStart = 1.7791667f;
 			proporcjeNew = UIScreen.x / UIScreen.y;
 
 			if(proporcjeStart <= proporcjeNew)
 			{
 				oprocentY = 100.0f - ((100.0f*guir.height)/480.0f);
-				odj = (856 * oprocentY) / 100.0f;
+				odj = (854 * oprocentY) / 100.0f;
 				guir = new Rect(UIScreen.x/2 - guir.width/2, 0, 854-odj, UIScreen.y);
 				przesunPosition = new Vector2(guir.x-przesun,0);
 			}

@@ -174,6 +174,19 @@ public class StatsTests : IDisposable
 	}
 
 	[Fact]
+	public void TheCanvasFitsTheSizeItsLayoutSettlesTo()
+	{
+		Start("Gra");
+		ScaleUI skala = Obiekt<ScaleUI>("Canvas");
+		Player.Frame();
+		// Wider than 854:480 at twice its height: a 1708 x 960 area between side bars 106 wide.
+		skala.UIRect.sizeDelta = new Vector2(1920, 960);
+		Player.Frames(5);
+		Assert.Equal(new Rect(106, 0, 1708, 960), skala.guir);
+		Assert.Equal(2, skala.transform.localScale.x);
+	}
+
+	[Fact]
 	public void WithoutTheServerTheGameRunsOnThroughTheErrorPaths()
 	{
 		Start("Menu");
