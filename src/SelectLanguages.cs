@@ -483,7 +483,7 @@ public class SelectLanguages : MonoBehaviour {
             {
 
                 oprocentY = 100f - 100f * guir.height / 480f;
-                odj = 856f * oprocentY / 100f;
+                odj = 854f * oprocentY / 100f;
                 // Uses the previous guir.width to centre horizontally; height always fills the
                 // screen.
                 guir = new Rect(((Screen.width / 2) - guir.width / 2), 0f, 854f - odj, Screen.height);

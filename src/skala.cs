@@ -32,7 +32,7 @@ public class skala : MonoBehaviour
 			if(proporcjeStart <= proporcjeNew)
 			{
 				oprocentY = 100.0f - ((100.0f*guir.height)/480.0f);
-				odj = (856 * oprocentY) / 100.0f;
+				odj = (854 * oprocentY) / 100.0f;
 				guir = new Rect(Screen.width/2 - guir.width/2, 0, 854-odj, Screen.height);
 				przesunPosition = new Vector2(guir.x-przesun,0);
 			}
@@ -61,7 +61,7 @@ public class skala : MonoBehaviour
 				if(proporcjeStart <= proporcjeNew)
 				{
 					oprocentY = 100.0f - ((100.0f*guir.height)/480.0f);
-					odj = (856 * oprocentY) / 100.0f;
+					odj = (854 * oprocentY) / 100.0f;
 					guir = new Rect(Screen.width/2 - guir.width/2, 0, 854-odj, Screen.height);
 					przesunPosition = new Vector2(guir.x-przesun,0);
 				}
@@ -103,7 +103,7 @@ public class skala : MonoBehaviour
 				if(proporcjeStart <= proporcjeNew)
 				{
 					oprocentY = 100.0f - ((100.0f*guir.height)/480.0f);
-					odj = (856 * oprocentY) / 100.0f;
+					odj = (854 * oprocentY) / 100.0f;
 					guir = new Rect(Screen.width/2 - guir.width/2, 0, 854-odj, Screen.height);
 					przesunPosition = new Vector2(guir.x-przesun,0);
 				}

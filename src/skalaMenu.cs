@@ -22,7 +22,7 @@ public class skalaMenu : MonoBehaviour
 		// Wider screen: bars go left and right, and the content keeps full height.
 		if (proporcjeStart <= proporcjeNew) {	
 			oprocentY = 100 - 100 * guir.height / 480;
-			odj = 856 * oprocentY / 100;
+			odj = 854 * oprocentY / 100;
 			guir = new Rect (Screen.width/2 - guir.width /2, 0, 854 - odj, Screen.height);
 			przesunPosition = new Vector2 (guir.x - przesun, 0);
 		}
@@ -45,7 +45,7 @@ public class skalaMenu : MonoBehaviour
 		proporcjeNew = (float)Screen.width/(float)Screen.height;
 		if (proporcjeStart <= proporcjeNew) {	
 			oprocentY = 100 - 100 * guir.height / 480;
-			odj = 856 * oprocentY / 100;
+			odj = 854 * oprocentY / 100;
 			guir = new Rect (Screen.width/2 - guir.width /2, 0, 854 - odj, Screen.height);
 			przesunPosition = new Vector2 (guir.x - przesun, 0);
 		}
