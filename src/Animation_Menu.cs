@@ -74,11 +74,11 @@ public class Animation_Menu : MonoBehaviour {
 				
 				// Linear slide down at speed, stopped at speed2 (140 px at 480 height).
 				przesunAnim1 += speed * Time.deltaTime;
-				Anim.GUI_R[2] = new Rect (GUI_R_A[1].x, GUI_R_A[1].y + przesunAnim1, GUI_R_A[1].width, GUI_R_A[1].height);
 				if (przesunAnim1 >= speed2) 
 				{
 					przesunAnim1 = speed2;
 				}
+				Anim.GUI_R[2] = new Rect (GUI_R_A[1].x, GUI_R_A[1].y + przesunAnim1, GUI_R_A[1].width, GUI_R_A[1].height);
 				
 				// Exponential decay: each frame removes a share of what is left, so the panel
 				// eases into place without ever reaching exactly zero.

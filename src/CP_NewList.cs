@@ -209,7 +209,7 @@ public StreamReader file;
 		file.Close ();
 		
 		// Reports a block whose end header never appeared before the file ran out.
-		if(start == true && end == false && id > idEnd)
+		if(start == true && end == false && id >= idEnd)
 		{
 			Debug.LogError("List ["+id+"] nie został zamknięty w pliku zródłowym \""+FileName.name+"\"\nWprowadź linijkę: \"#List_"+id+"_End\" do pluku zródłowego.");
 		}

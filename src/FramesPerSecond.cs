@@ -29,14 +29,19 @@ public class FramesPerSecond : MonoBehaviour
 	{
 		rect = new Rect (rect.x+PlayerPrefs.GetFloat("przesunPosition.x"), rect.y + PlayerPrefs.GetFloat("przesunPosition.y"), rect.width, rect.height);
 		DPI = Screen.dpi;
-		// Stored screen pixel sizes divided by DPI give width and height in inches.
-		DPI_Screen = new Vector2(PlayerPrefs.GetFloat("Screen.w") / DPI, PlayerPrefs.GetFloat("Screen.h") / DPI);
-		inches = Mathf.Sqrt (DPI_Screen.x * DPI_Screen.x + DPI_Screen.y * DPI_Screen.y);
+		// Stored screen pixel sizes divided by DPI give width and height in inches; a DPI the
+		// platform reports as 0 (unknown) leaves them 0.
+		if(DPI > 0){
+			DPI_Screen = new Vector2(PlayerPrefs.GetFloat("Screen.w") / DPI, PlayerPrefs.GetFloat("Screen.h") / DPI);
+			inches = Mathf.Sqrt (DPI_Screen.x * DPI_Screen.x + DPI_Screen.y * DPI_Screen.y);
+		}
 	}
 	void Update()
 	{
 		// Smoothed frame time: each frame moves it 10% toward the latest delta.
 		deltaTime += (Time.deltaTime - deltaTime) * 0.1f;
+		// Counted here, once a frame: OnGUI runs several times a frame.
+		time-= 1 * Time.deltaTime;
 		// Green at 45 fps or more, yellow at 25–44, red below 25.
 		if (fpsDelay >= 45) {
 			style.normal.textColor = new Color32 (0,180, 0, 255);
@@ -53,7 +58,6 @@ public class FramesPerSecond : MonoBehaviour
 	{
 		float msec = deltaTime * 1000.0f;
 		fps = 1.0f / deltaTime;
-		time-= 1 * Time.deltaTime;
 		// Text and fpsDelay update once per second, so the color changes at that rate.
 		if(time <=0){
 			text = "" + fps.ToString ("f0");

@@ -94,11 +94,12 @@ public class Menu : MonoBehaviour {
 			GUI_R[i] = wartosc;
 			
 			// The offset is applied after scaling, so przesunPosition is in screen pixels, not
-			// design units.
-			GUI_R[i] = new Rect(GUI_R[i].x + PlayerPrefs.GetFloat("przesunPosition.x"), 
-			                    GUI_R[i].y + PlayerPrefs.GetFloat("przesunPosition.y"),
-			                    GUI_R[i].width, 
-			                    GUI_R[i].height);
+			// design units. Rect 29 is drawn inside group 12, which already has it.
+			if(i != 29)
+				GUI_R[i] = new Rect(GUI_R[i].x + PlayerPrefs.GetFloat("przesunPosition.x"), 
+				                    GUI_R[i].y + PlayerPrefs.GetFloat("przesunPosition.y"),
+				                    GUI_R[i].width, 
+				                    GUI_R[i].height);
 		}
 		
 		for (int i = 0; i < GUI_S.Count; i++)

@@ -151,9 +151,8 @@ public class Register : MonoBehaviour
 		Vector2 newPointInMatrix = new Vector2(rectAvatar.x + (rectAvatar.width / 2f), rectAvatar.y + (rectAvatar.height / 2f));
 
 		GUIUtility.RotateAroundPivot(powiekszAvatar, newPointInMatrix);
-		// Uses GUI_R[23] width for both offsets so the highlight stays square and centred on the
-		// avatar cell.
-		GUI.Box (new Rect ((rectAvatar.x +((rectAvatar.width - GUI_R[23].width) / 2f)) - powiekszAvatar / 2f, (rectAvatar.y +((rectAvatar.height - GUI_R[23].width) / 2f)) - powiekszAvatar / 2f, GUI_R[23].width + powiekszAvatar, GUI_R[23].height + powiekszAvatar),
+		// Uses GUI_R[23]'s size so the highlight stays centred on the avatar cell.
+		GUI.Box (new Rect ((rectAvatar.x +((rectAvatar.width - GUI_R[23].width) / 2f)) - powiekszAvatar / 2f, (rectAvatar.y +((rectAvatar.height - GUI_R[23].height) / 2f)) - powiekszAvatar / 2f, GUI_R[23].width + powiekszAvatar, GUI_R[23].height + powiekszAvatar),
 		         string.Empty, GUI_S [31]);
 		
 		GUI.matrix = matrixBackup;
