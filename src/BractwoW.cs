@@ -1249,9 +1249,9 @@ public class BractwoW : MonoBehaviour
             przesunPotion_1 = przesunPotion_1 + (15 * przesunPotion_1 * Time.deltaTime);
 
             int i = 15;
-            // Even potion IDs are the left button (slot 15), odd ones the right (slot 16),
-            // matching how the IDs were made.
-            if ((ID_Pakietu % 2) == 0)
+            // Even skills are the left potion (slot 15), odd ones the right (slot 16). ID_Pakietu
+            // can't tell: choosing the set again after the potion leaves it 1..3.
+            if ((IdZdolnosci % 2) == 0)
             {
                 i = 15;
             }
@@ -1264,8 +1264,9 @@ public class BractwoW : MonoBehaviour
             if (przesunPotion_1 >= Liczba_100__H)
             {
                 przesunPotion_1 = 1;
-                // PotionTexture is indexed by ID 4..9 minus 1, so it needs at least 9 entries.
-                GUI_S[19].normal.background = PotionTexture[ID_Pakietu - 1];
+                // PotionTexture is indexed by potion ID 4..9 (skill + 4) minus 1, so it needs at
+                // least 9 entries.
+                GUI_S[19].normal.background = PotionTexture[IdZdolnosci + 3];
                 GUI_R[19] = GUI_RS[19];
                 etapPotion = 4;
             }

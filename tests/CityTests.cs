@@ -182,7 +182,7 @@ public class CityTests
 		Assert.Equal(0, bractwo.IleRazKupiono);
 	}
 
-	// Choosing the set again after the potion keeps the chosen skill (it threw at BractwoW.cs:1309).
+	// Choosing the set again after the potion keeps the chosen skill (it threw at BractwoW.cs:1309) and its potion.
 	[Fact]
 	public void ChoosingTheSetAgainKeepsTheChosenSkill()
 	{
@@ -192,6 +192,7 @@ public class CityTests
 		Player.Do("wait 2");
 		Warz();
 		Assert.Equal(1, bractwo.ZdolnosciBractwa[5].KtoryRaz);
+		Assert.Equal("Potion 9", bractwo.GUI_S[19].normal.background.name);
 		Assert.Equal(1.2, bractwo.powiadomienia.wiecejWidzow_BractwoW, 4);
 		Assert.Equal(1, bractwo.IleRazKupiono);
 		Assert.Empty(Player.Errors);
