@@ -413,7 +413,7 @@ public class BractwoW : MonoBehaviour
 		}
         
         //--13+14+19+17+18
-        if (GUI_R[13].x < Liczba_850_W + PlayerPrefs.GetFloat("przesunPosition.y"))
+        if (GUI_R[13].x < Liczba_850_W + PlayerPrefs.GetFloat("przesunPosition.x"))
         {
             GUI.backgroundColor = GUI_C[13];
             GUI.Box(GUI_R[13], string.Empty, GUI_S[13]);
@@ -566,7 +566,7 @@ public class BractwoW : MonoBehaviour
 
 
         //--23+24+25
-        if (GUI_R[23].x < Liczba_830__H + PlayerPrefs.GetFloat("przesunPosition.y"))
+        if (GUI_R[23].x < Liczba_830__H + PlayerPrefs.GetFloat("przesunPosition.x"))
         {
 
             GUI.backgroundColor = GUI_C[23];
