@@ -118,6 +118,7 @@ public class BractwoW : MonoBehaviour
     public int etapLocal;
 	public List<Czasteczka> ListaCzasteczek;
     public float timeNaxtCzasteczka;
+    private float czasCzasteczek;
 
     public Powiadomienia powiadomienia;
     public GUIVideo guiVideo;
@@ -1373,7 +1374,10 @@ public class BractwoW : MonoBehaviour
     /// </summary>
     private void Czasteczki()
     {
-        timeNaxtCzasteczka = timeNaxtCzasteczka - 1 * Time.deltaTime;
+        // SGUI runs for every GUI event, several a frame; only the frame's first call moves them.
+        float dt = (Time.time != czasCzasteczek) ? Time.deltaTime : 0;
+        czasCzasteczek = Time.time;
+        timeNaxtCzasteczka = timeNaxtCzasteczka - 1 * dt;
         if (timeNaxtCzasteczka <= 0)
         {
             timeNaxtCzasteczka = Random.Range(0.1f, 0.3f);
@@ -1402,19 +1406,19 @@ public class BractwoW : MonoBehaviour
 
         for (int i = 0; i < ListaCzasteczek.Count; i++)
         {
-            ListaCzasteczek[i].przesunY = ListaCzasteczek[i].przesunY + (ListaCzasteczek[i].przesunY * 1.7f * Time.deltaTime);
+            ListaCzasteczek[i].przesunY = ListaCzasteczek[i].przesunY + (ListaCzasteczek[i].przesunY * 1.7f * dt);
 
             if (ListaCzasteczek[i].odchylenieX > 0)
             {
                 // The sideways drift grows with the offset itself, so particles spread outward;
                 // ones left of 0 drift left with negative speed.
-                ListaCzasteczek[i].odchylenieX = ListaCzasteczek[i].odchylenieX + (ListaCzasteczek[i].odchylenieX * ListaCzasteczek[i].KierunekX * 2 * Time.deltaTime);
+                ListaCzasteczek[i].odchylenieX = ListaCzasteczek[i].odchylenieX + (ListaCzasteczek[i].odchylenieX * ListaCzasteczek[i].KierunekX * 2 * dt);
             }
             else
             {
-                ListaCzasteczek[i].odchylenieX = ListaCzasteczek[i].odchylenieX - (ListaCzasteczek[i].odchylenieX * ListaCzasteczek[i].KierunekX * 2 * Time.deltaTime);
+                ListaCzasteczek[i].odchylenieX = ListaCzasteczek[i].odchylenieX - (ListaCzasteczek[i].odchylenieX * ListaCzasteczek[i].KierunekX * 2 * dt);
             }
-            ListaCzasteczek[i].wielkosc = ListaCzasteczek[i].wielkosc + (ListaCzasteczek[i].wielkosc * 0.8f * Time.deltaTime);
+            ListaCzasteczek[i].wielkosc = ListaCzasteczek[i].wielkosc + (ListaCzasteczek[i].wielkosc * 0.8f * dt);
 
             if (ListaCzasteczek[i].przesunY >= Liczba_300__H)
             {
