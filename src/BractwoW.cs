@@ -118,6 +118,7 @@ public class BractwoW : MonoBehaviour
     public int etapLocal;
 	public List<Czasteczka> ListaCzasteczek;
     public float timeNaxtCzasteczka;
+    private float czasCzasteczek;
 
     public Powiadomienia powiadomienia;
     public GUIVideo guiVideo;
@@ -413,7 +414,7 @@ public class BractwoW : MonoBehaviour
 		}
         
         //--13+14+19+17+18
-        if (GUI_R[13].x < Liczba_850_W + PlayerPrefs.GetFloat("przesunPosition.y"))
+        if (GUI_R[13].x < Liczba_850_W + PlayerPrefs.GetFloat("przesunPosition.x"))
         {
             GUI.backgroundColor = GUI_C[13];
             GUI.Box(GUI_R[13], string.Empty, GUI_S[13]);
@@ -566,7 +567,7 @@ public class BractwoW : MonoBehaviour
 
 
         //--23+24+25
-        if (GUI_R[23].x < Liczba_830__H + PlayerPrefs.GetFloat("przesunPosition.y"))
+        if (GUI_R[23].x < Liczba_830__H + PlayerPrefs.GetFloat("przesunPosition.x"))
         {
 
             GUI.backgroundColor = GUI_C[23];
@@ -1249,9 +1250,9 @@ public class BractwoW : MonoBehaviour
             przesunPotion_1 = przesunPotion_1 + (15 * przesunPotion_1 * Time.deltaTime);
 
             int i = 15;
-            // Even potion IDs are the left button (slot 15), odd ones the right (slot 16),
-            // matching how the IDs were made.
-            if ((ID_Pakietu % 2) == 0)
+            // Even skills are the left potion (slot 15), odd ones the right (slot 16). ID_Pakietu
+            // can't tell: choosing the set again after the potion leaves it 1..3.
+            if ((IdZdolnosci % 2) == 0)
             {
                 i = 15;
             }
@@ -1264,8 +1265,9 @@ public class BractwoW : MonoBehaviour
             if (przesunPotion_1 >= Liczba_100__H)
             {
                 przesunPotion_1 = 1;
-                // PotionTexture is indexed by ID 4..9 minus 1, so it needs at least 9 entries.
-                GUI_S[19].normal.background = PotionTexture[ID_Pakietu - 1];
+                // PotionTexture is indexed by potion ID 4..9 (skill + 4) minus 1, so it needs at
+                // least 9 entries.
+                GUI_S[19].normal.background = PotionTexture[IdZdolnosci + 3];
                 GUI_R[19] = GUI_RS[19];
                 etapPotion = 4;
             }
@@ -1372,7 +1374,10 @@ public class BractwoW : MonoBehaviour
     /// </summary>
     private void Czasteczki()
     {
-        timeNaxtCzasteczka = timeNaxtCzasteczka - 1 * Time.deltaTime;
+        // SGUI runs for every GUI event, several a frame; only the frame's first call moves them.
+        float dt = (Time.time != czasCzasteczek) ? Time.deltaTime : 0;
+        czasCzasteczek = Time.time;
+        timeNaxtCzasteczka = timeNaxtCzasteczka - 1 * dt;
         if (timeNaxtCzasteczka <= 0)
         {
             timeNaxtCzasteczka = Random.Range(0.1f, 0.3f);
@@ -1401,19 +1406,19 @@ public class BractwoW : MonoBehaviour
 
         for (int i = 0; i < ListaCzasteczek.Count; i++)
         {
-            ListaCzasteczek[i].przesunY = ListaCzasteczek[i].przesunY + (ListaCzasteczek[i].przesunY * 1.7f * Time.deltaTime);
+            ListaCzasteczek[i].przesunY = ListaCzasteczek[i].przesunY + (ListaCzasteczek[i].przesunY * 1.7f * dt);
 
             if (ListaCzasteczek[i].odchylenieX > 0)
             {
                 // The sideways drift grows with the offset itself, so particles spread outward;
                 // ones left of 0 drift left with negative speed.
-                ListaCzasteczek[i].odchylenieX = ListaCzasteczek[i].odchylenieX + (ListaCzasteczek[i].odchylenieX * ListaCzasteczek[i].KierunekX * 2 * Time.deltaTime);
+                ListaCzasteczek[i].odchylenieX = ListaCzasteczek[i].odchylenieX + (ListaCzasteczek[i].odchylenieX * ListaCzasteczek[i].KierunekX * 2 * dt);
             }
             else
             {
-                ListaCzasteczek[i].odchylenieX = ListaCzasteczek[i].odchylenieX - (ListaCzasteczek[i].odchylenieX * ListaCzasteczek[i].KierunekX * 2 * Time.deltaTime);
+                ListaCzasteczek[i].odchylenieX = ListaCzasteczek[i].odchylenieX - (ListaCzasteczek[i].odchylenieX * ListaCzasteczek[i].KierunekX * 2 * dt);
             }
-            ListaCzasteczek[i].wielkosc = ListaCzasteczek[i].wielkosc + (ListaCzasteczek[i].wielkosc * 0.8f * Time.deltaTime);
+            ListaCzasteczek[i].wielkosc = ListaCzasteczek[i].wielkosc + (ListaCzasteczek[i].wielkosc * 0.8f * dt);
 
             if (ListaCzasteczek[i].przesunY >= Liczba_300__H)
             {
