@@ -236,6 +236,8 @@ public static class Program
 		vlogi.Vlog_Przymiotnik = Enumerable.Repeat("", 40).ToList();
 		vlogi.Vlog_Rzeczownik = Enumerable.Repeat("", 40).ToList();
 		vlogi.przesunEnd = 1;
+		// Confirm (rect 12) has a width: it slides its own width away before the exit starts.
+		vlogi.GUI_R[12] = new Rect(0, 0, 60, 0);
 		Zgas(vlogi);
 
 		Placeholders(tagi, 20);

@@ -262,10 +262,11 @@ public class Sport : MonoBehaviour
 				GUI.backgroundColor = new Color (0, 0, 0, 0);
 				GUI.Box (GUI_R [18], LG_Script.TextString [242] + " " + FilmyKulinarneLoncznie, GUI_S [18]);
 				GUI.backgroundColor = GUI_C [1];
-				// The confirm button needs a chosen name. Name is cleared on exit, so a stale
-				// choice cannot be confirmed. The level stored in PlayerPrefs picks which
-				// calculation runs, and values outside 0 to 2 run none of them.
-				if (GUI.Button (GUI_R [14], "", GUI_S [14]) && Name != "") {
+				// The confirm button needs a chosen name and a panel not already closing (AnimEnd or
+				// exiT). Name is cleared on exit, so a stale choice cannot be confirmed. The level
+				// stored in PlayerPrefs picks which calculation runs, and values outside 0 to 2 run
+				// none of them.
+				if (GUI.Button (GUI_R [14], "", GUI_S [14]) && Name != "" && !AnimEnd && !exiT) {
 					if (PlayerPrefs.GetInt ("Poziom") == 0) {
 						guiFilm.Obliczenia1 (5);
 					} else if (PlayerPrefs.GetInt ("Poziom") == 1) {

@@ -282,10 +282,10 @@ public class Tagi : MonoBehaviour {
 				GUI.backgroundColor = new Color (0, 0, 0, 0);
 				GUI.Box (GUI_R [16], LG_Script.TextString [242]+" "+(Tag_InnyTagLocznie), GUI_S [16]);
 				GUI.backgroundColor = GUI_C [1];
-				// The confirm button needs a non-empty Name. The difficulty level in PlayerPrefs
-				// "Poziom" selects which calculation runs on interest slot 3; any other value
-				// skips the calculation but still closes.
-				if (GUI.Button (GUI_R [12], "", GUI_S [12]) && Name != "") {
+				// The confirm button needs a non-empty Name and a panel not already closing. The
+				// difficulty level in PlayerPrefs "Poziom" selects which calculation runs on
+				// interest slot 3; any other value skips the calculation but still closes.
+				if (GUI.Button (GUI_R [12], "", GUI_S [12]) && Name != "" && !AnimEnd && !exiT) {
 					if (PlayerPrefs.GetInt ("Poziom") == 0) {
 						guiFilm.Obliczenia1 (3);
 					} else if (PlayerPrefs.GetInt ("Poziom") == 1) {
@@ -343,7 +343,7 @@ public class Tagi : MonoBehaviour {
 			GUI.backgroundColor = new Color (0, 0, 0, 0);
 			GUI.Box (GUI_R [19], Tag_Proponowany, GUI_S [19]);
 			GUI.backgroundColor = GUI_C [1];
-			if (GUI.Button (GUI_R [12], "", GUI_S [12]) && Name != "") {
+			if (GUI.Button (GUI_R [12], "", GUI_S [12]) && Name != "" && !AnimEnd && !exiT) {
 				if (PlayerPrefs.GetInt ("Poziom") == 0) {
 					guiFilm.Obliczenia1 (4);
 				} else if (PlayerPrefs.GetInt ("Poziom") == 1) {

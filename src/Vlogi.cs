@@ -272,10 +272,11 @@ public class Vlogi : MonoBehaviour {
 				GUI.backgroundColor = new Color (0f, 0f, 0f, 0f);
 				GUI.Box (GUI_R [16], LG_Script.TextString[242] + " " + ProsteVlogiLoncznie, GUI_S [16]);
 				GUI.backgroundColor = GUI_C [1];
-				// Confirm only works while Name is non-empty. The difficulty level in PlayerPrefs
+				// Confirm only works while Name is non-empty and the panel is not already closing
+				// (AnimEnd or exiT), so one video is made once. The difficulty level in PlayerPrefs
 				// "Poziom" picks which calculation to run, and a value outside 0..2 runs none of
 				// them but still starts the closing animation.
-				if (GUI.Button (GUI_R [12], "", GUI_S [12]) && Name != string.Empty) {
+				if (GUI.Button (GUI_R [12], "", GUI_S [12]) && Name != string.Empty && !AnimEnd && !exiT) {
 					if (PlayerPrefs.GetInt ("Poziom") == 0) {
 						guiFilm.Obliczenia1 (0);
 					} else if (PlayerPrefs.GetInt ("Poziom") == 1) {
@@ -334,7 +335,7 @@ public class Vlogi : MonoBehaviour {
 			GUI.backgroundColor = new Color (0f, 0f, 0f, 0f);
 			GUI.Box (GUI_R [19], LG_Script.TextString[237] + " " + LG_Script.TextString[244] + " " + (CodzienneVlogiLoncznie + 1), GUI_S [19]);
 			GUI.backgroundColor = GUI_C [1];
-			if (GUI.Button (GUI_R [12], "", GUI_S [12]) && Name != string.Empty) {
+			if (GUI.Button (GUI_R [12], "", GUI_S [12]) && Name != string.Empty && !AnimEnd && !exiT) {
 				if (PlayerPrefs.GetInt ("Poziom") == 0) {
 					guiFilm.Obliczenia1 (1);
 				} else if (PlayerPrefs.GetInt ("Poziom") == 1) {

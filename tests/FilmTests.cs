@@ -67,9 +67,10 @@ public class FilmTests
 		}
 		Assert.Equal(3, tytuly.Distinct().Count());
 		Klik("Vlogi.GUI_S[8]");
-		Klik("Vlogi.GUI_S[12]");
+		// Confirm tapped again and again while it slides away and the exit fade covers the screen: still one video.
+		do Klik("Vlogi.GUI_S[12]"); while (Film().vlogi.etapExit != 1);
 		Player.Do("wait 2");
-		Video v = Ostatni();
+		Video v = Film().guiVideo.VideoList.Single();
 		Assert.Equal(tytuly[1], v.name);
 		Assert.Equal("Languages 236", v.kategoria);
 		Assert.Equal(1, v.IdOdcinka);
