@@ -379,9 +379,9 @@ public class GUIFilm : MonoBehaviour
 
                 GUI_R[16] = new Rect(GUI_RS[16].x, GUI_RS[16].y, Rec * GUI_R[11].width / _LicznikDowolny, GUI_RS[16].height);
                 // Each label starts where the previous segment ends. Label 17 starts at label 16's
-                // x plus label 16's width, and label 18 starts at the sum of the first two widths.
+                // x plus label 16's width, and label 18 at label 16's x plus the first two widths.
                 GUI_R[17] = new Rect(GUI_RS[16].x + GUI_RS[16].width, GUI_RS[17].y, Edit * GUI_R[11].width / _LicznikDowolny, GUI_RS[17].height);
-                GUI_R[18] = new Rect(GUI_RS[16].width + GUI_RS[17].width, GUI_RS[18].y, Public * GUI_R[11].width / _LicznikDowolny, GUI_RS[18].height);
+                GUI_R[18] = new Rect(GUI_RS[16].x + GUI_RS[16].width + GUI_RS[17].width, GUI_RS[18].y, Public * GUI_R[11].width / _LicznikDowolny, GUI_RS[18].height);
 
                 raz = 1;
             }

@@ -54,9 +54,14 @@ public class FilmTests
 	public void SimpleVlogStagesTheChosenTitle()
 	{
 		GUIBack back = OfficeTests.NowyGracz();
+		// The progress bar's window and first label where a scene puts them (the stand-in's are at 0).
+		Film().GUI_R[11] = new Rect(0, 0, 800, 0);
+		Film().GUI_R[16] = new Rect(30, 0, 0, 0);
 		Otworz();
 		Klik("Vlogi.GUI_S[4]");
 		Player.Do("wait 2");
+		// Each label under the bar starts where the one before it ends.
+		Assert.Equal(Film().GUI_R[17].x + Film().GUI_R[17].width, Film().GUI_R[18].x);
 		string[] tytuly = new[] { 7, 8, 9 }.Select(i => Teksty("Vlogi.GUI_S[" + i + "]").Single()).ToArray();
 		foreach (string t in tytuly)
 		{
