@@ -588,10 +588,10 @@ public class Odpoczynek : MonoBehaviour
 						this.czynsz = (70 + this.guiBack.dni / 4) * -1;
 					}
 				}
-				// The day's balance adds previous balance, game and vlog earnings, the negative
-				// tax, the other income sources and the negative rent. inne and inne2 are shown on
-				// screen but are not part of this sum.
-				this.suma = this.popSaldo + this.nagrajGry + this.nagrajVlogi + this.put + this.tubeStim + this.bractwo + this.czynsz;
+				// The day's balance adds every line shown above it: previous balance, game, vlog
+				// and other earnings (inne), the negative tax, guild and game costs, the negative
+				// rent and the other line (inne2).
+				this.suma = this.popSaldo + this.nagrajGry + this.nagrajVlogi + this.inne + this.put + this.tubeStim + this.bractwo + this.czynsz + this.inne2;
 				this.etapExit = 1;
 			}
 		}
