@@ -251,10 +251,11 @@ public class CentrumPowiadomien : MonoBehaviour {
 						guiBack.GUI_R [11] = new Rect (guiBack.GUI_RS[11].x - (positionPrzesunstatic-przesun), guiBack.GUI_R[11].y, guiBack.GUI_R[11].width, guiBack.GUI_R[11].height);
 						guiBack.GUI_R [14] = new Rect (guiBack.GUI_RS[14].x - (positionPrzesunstatic-przesun), guiBack.GUI_R[14].y, guiBack.GUI_R[14].width, guiBack.GUI_R[14].height);
 						guiBack.GUI_R [15] = new Rect (guiBack.GUI_RS[15].x - (positionPrzesunstatic-przesun), guiBack.GUI_R[15].y, guiBack.GUI_R[15].width, guiBack.GUI_R[15].height);
+						guiUpBelka.GUI_R [10] = new Rect (guiUpBelka.GUI_RS[10].x - (positionPrzesunstatic-przesun), guiUpBelka.GUI_R[10].y, guiUpBelka.GUI_R[10].width, guiUpBelka.GUI_R[10].height);
 						for (var i = 0; i < 8; i++) {
 							guiUpBelka.GUI_R [i] = new Rect (guiUpBelka.GUI_RS[i].x - (positionPrzesunstatic-przesun), guiUpBelka.GUI_R[i].y, guiUpBelka.GUI_R[i].width, guiUpBelka.GUI_R[i].height);
 						}
-						for (var i = 0; i < 10; i++) {
+						for (var i = 0; i < 12; i++) {
 							guiVideo.GUI_R [i] = new Rect (guiVideo.GUI_RS[i].x - (positionPrzesunstatic-przesun), guiVideo.GUI_R[i].y, guiVideo.GUI_R[i].width, guiVideo.GUI_R[i].height);
 						}
 					}
@@ -263,10 +264,11 @@ public class CentrumPowiadomien : MonoBehaviour {
 						guiBack.GUI_R [11] = new Rect (guiBack.GUI_RS[11].x - przesun, guiBack.GUI_R[11].y, guiBack.GUI_R[11].width, guiBack.GUI_R[11].height);
 						guiBack.GUI_R [14] = new Rect (guiBack.GUI_RS[14].x - przesun, guiBack.GUI_R[14].y, guiBack.GUI_R[14].width, guiBack.GUI_R[14].height);
 						guiBack.GUI_R [15] = new Rect (guiBack.GUI_RS[15].x - przesun, guiBack.GUI_R[15].y, guiBack.GUI_R[15].width, guiBack.GUI_R[15].height);
+						guiUpBelka.GUI_R [10] = new Rect (guiUpBelka.GUI_RS[10].x - przesun, guiUpBelka.GUI_R[10].y, guiUpBelka.GUI_R[10].width, guiUpBelka.GUI_R[10].height);
 						for (var i = 0; i < 8; i++) {
 							guiUpBelka.GUI_R [i] = new Rect (guiUpBelka.GUI_RS[i].x - przesun, guiUpBelka.GUI_R[i].y, guiUpBelka.GUI_R[i].width, guiUpBelka.GUI_R[i].height);
 						}
-						for (var i = 0; i < 10; i++) {
+						for (var i = 0; i < 12; i++) {
 							guiVideo.GUI_R [i] = new Rect (guiVideo.GUI_RS[i].x - przesun, guiVideo.GUI_R[i].y, guiVideo.GUI_R[i].width, guiVideo.GUI_R[i].height);
 						}
 					}
