@@ -514,7 +514,7 @@ public class GUIKariera : MonoBehaviour
 			GUI_S [9].normal.textColor = new Color (GUI_S[9].normal.textColor.r,GUI_S[9].normal.textColor.g,GUI_S[9].normal.textColor.b,0);
 			GUI_S [10].normal.textColor = new Color (GUI_S[10].normal.textColor.r,GUI_S[10].normal.textColor.g,GUI_S[10].normal.textColor.b,0);
 			GUI_S [11].normal.textColor = new Color (GUI_S[11].normal.textColor.r,GUI_S[11].normal.textColor.g,GUI_S[11].normal.textColor.b,0);
-			GUI_S [12].normal.textColor = new Color (GUI_S[11].normal.textColor.r,GUI_S[11].normal.textColor.g,GUI_S[11].normal.textColor.b,0);
+			GUI_S [12].normal.textColor = new Color (GUI_S[12].normal.textColor.r,GUI_S[12].normal.textColor.g,GUI_S[12].normal.textColor.b,0);
 
 			guiUpBelka.GUI_S [10].normal.textColor = new Color (1,1,1,0);
 			guiUpBelka.GUI_S [1].normal.textColor = new Color (guiUpBelka.GUI_S [1].normal.textColor.r, guiUpBelka.GUI_S [1].normal.textColor.g, guiUpBelka.GUI_S [1].normal.textColor.b, 1);
@@ -564,7 +564,7 @@ public class GUIKariera : MonoBehaviour
 			guiUpBelka.GUI_R[2] = guiUpBelka.GUI_RS[2];
 			guiUpBelka.GUI_S [2].normal.textColor = new Color (guiUpBelka.GUI_S[2].normal.textColor.r,guiUpBelka.GUI_S[2].normal.textColor.g,guiUpBelka.GUI_S[2].normal.textColor.b,1);
 			guiUpBelka.GUI_S [3].normal.textColor = new Color (guiUpBelka.GUI_S[3].normal.textColor.r,guiUpBelka.GUI_S[3].normal.textColor.g,guiUpBelka.GUI_S[3].normal.textColor.b,1);
-			guiUpBelka.GUI_S [4].normal.textColor = new Color (guiUpBelka.GUI_S[3].normal.textColor.r,guiUpBelka.GUI_S[3].normal.textColor.g,guiUpBelka.GUI_S[3].normal.textColor.b,1);
+			guiUpBelka.GUI_S [4].normal.textColor = new Color (guiUpBelka.GUI_S[4].normal.textColor.r,guiUpBelka.GUI_S[4].normal.textColor.g,guiUpBelka.GUI_S[4].normal.textColor.b,1);
 			i = 10;
 			guiUpBelka.GUI_S [i].normal.textColor = new Color (guiUpBelka.GUI_S[i].normal.textColor.r,guiUpBelka.GUI_S[i].normal.textColor.g,guiUpBelka.GUI_S[i].normal.textColor.b,1);
 			i = 11;
@@ -575,7 +575,7 @@ public class GUIKariera : MonoBehaviour
 			guiUpBelka.GUI_C[2] = new Color ( guiUpBelka.GUI_C[2].r, guiUpBelka.GUI_C[2].g, guiUpBelka.GUI_C[2].b,1);
 			guiUpBelka.GUI_C[3] = new Color ( guiUpBelka.GUI_C[3].r, guiUpBelka.GUI_C[3].g, guiUpBelka.GUI_C[3].b,1);
 			
-			guiUpBelka.GUI_C[4] = new Color ( guiUpBelka.GUI_C[3].r, guiUpBelka.GUI_C[3].g, guiUpBelka.GUI_C[3].b,1);
+			guiUpBelka.GUI_C[4] = new Color ( guiUpBelka.GUI_C[4].r, guiUpBelka.GUI_C[4].g, guiUpBelka.GUI_C[4].b,1);
 
 			guiUpBelka.GUI_C[9] = new Color ( guiUpBelka.GUI_C[9].r, guiUpBelka.GUI_C[9].g, guiUpBelka.GUI_C[9].b,0);
 			guiAnimDrzewko.przesun = 370 * PlayerPrefs.GetFloat("Screen.w") / 854f;

@@ -699,12 +699,12 @@ public class Tagi : MonoBehaviour {
 			guiUpBelka.GUI_R [3] = guiUpBelka.GUI_RS [3];
 			guiUpBelka.GUI_S [2].normal.textColor = new Color (guiUpBelka.GUI_S [2].normal.textColor.r, guiUpBelka.GUI_S [2].normal.textColor.g, guiUpBelka.GUI_S [2].normal.textColor.b, 1);
 			guiUpBelka.GUI_S [3].normal.textColor = new Color (guiUpBelka.GUI_S [3].normal.textColor.r, guiUpBelka.GUI_S [3].normal.textColor.g, guiUpBelka.GUI_S [3].normal.textColor.b, 1);
-			guiUpBelka.GUI_S [4].normal.textColor = new Color (guiUpBelka.GUI_S [3].normal.textColor.r, guiUpBelka.GUI_S [3].normal.textColor.g, guiUpBelka.GUI_S [3].normal.textColor.b, 1);
+			guiUpBelka.GUI_S [4].normal.textColor = new Color (guiUpBelka.GUI_S [4].normal.textColor.r, guiUpBelka.GUI_S [4].normal.textColor.g, guiUpBelka.GUI_S [4].normal.textColor.b, 1);
 			r1 = 10;
 			guiUpBelka.GUI_S [r1].normal.textColor = new Color (1, 1, 1, 1);
 			guiUpBelka.GUI_C [2] = new Color (guiUpBelka.GUI_C [2].r, guiUpBelka.GUI_C [2].g, guiUpBelka.GUI_C [2].b, 1);
 			guiUpBelka.GUI_C [3] = new Color (guiUpBelka.GUI_C [3].r, guiUpBelka.GUI_C [3].g, guiUpBelka.GUI_C [3].b, 1);
-			guiUpBelka.GUI_C [4] = new Color (guiUpBelka.GUI_C [3].r, guiUpBelka.GUI_C [3].g, guiUpBelka.GUI_C [3].b, 1);
+			guiUpBelka.GUI_C [4] = new Color (guiUpBelka.GUI_C [4].r, guiUpBelka.GUI_C [4].g, guiUpBelka.GUI_C [4].b, 1);
 			guiUpBelka.GUI_C [9] = new Color (guiUpBelka.GUI_C [9].r, guiUpBelka.GUI_C [9].g, guiUpBelka.GUI_C [9].b, 0);
 			//-----------------------
 			guiAnimDrzewko.przesun = 370 * PlayerPrefs.GetFloat ("Screen.w") / 854;
