@@ -379,9 +379,9 @@ public class GUIFilm : MonoBehaviour
 
                 GUI_R[16] = new Rect(GUI_RS[16].x, GUI_RS[16].y, Rec * GUI_R[11].width / _LicznikDowolny, GUI_RS[16].height);
                 // Each label starts where the previous segment ends. Label 17 starts at label 16's
-                // x plus label 16's width, and label 18 starts at the sum of the first two widths.
+                // x plus label 16's width, and label 18 at label 16's x plus the first two widths.
                 GUI_R[17] = new Rect(GUI_RS[16].x + GUI_RS[16].width, GUI_RS[17].y, Edit * GUI_R[11].width / _LicznikDowolny, GUI_RS[17].height);
-                GUI_R[18] = new Rect(GUI_RS[16].width + GUI_RS[17].width, GUI_RS[18].y, Public * GUI_R[11].width / _LicznikDowolny, GUI_RS[18].height);
+                GUI_R[18] = new Rect(GUI_RS[16].x + GUI_RS[16].width + GUI_RS[17].width, GUI_RS[18].y, Public * GUI_R[11].width / _LicznikDowolny, GUI_RS[18].height);
 
                 raz = 1;
             }
@@ -595,10 +595,10 @@ public class GUIFilm : MonoBehaviour
 
             guiUpBelka.GUI_S[2].normal.textColor = new Color(guiUpBelka.GUI_S[2].normal.textColor.r, guiUpBelka.GUI_S[2].normal.textColor.g, guiUpBelka.GUI_S[2].normal.textColor.b, 1);
             guiUpBelka.GUI_S[3].normal.textColor = new Color(guiUpBelka.GUI_S[3].normal.textColor.r, guiUpBelka.GUI_S[3].normal.textColor.g, guiUpBelka.GUI_S[3].normal.textColor.b, 1);
-            guiUpBelka.GUI_S[4].normal.textColor = new Color(guiUpBelka.GUI_S[3].normal.textColor.r, guiUpBelka.GUI_S[3].normal.textColor.g, guiUpBelka.GUI_S[3].normal.textColor.b, 1);
+            guiUpBelka.GUI_S[4].normal.textColor = new Color(guiUpBelka.GUI_S[4].normal.textColor.r, guiUpBelka.GUI_S[4].normal.textColor.g, guiUpBelka.GUI_S[4].normal.textColor.b, 1);
             guiUpBelka.GUI_C[2] = new Color(guiUpBelka.GUI_C[2].r, guiUpBelka.GUI_C[2].g, guiUpBelka.GUI_C[2].b, 1);
             guiUpBelka.GUI_C[3] = new Color(guiUpBelka.GUI_C[3].r, guiUpBelka.GUI_C[3].g, guiUpBelka.GUI_C[3].b, 1);
-            guiUpBelka.GUI_C[4] = new Color(guiUpBelka.GUI_C[3].r, guiUpBelka.GUI_C[3].g, guiUpBelka.GUI_C[3].b, 1);
+            guiUpBelka.GUI_C[4] = new Color(guiUpBelka.GUI_C[4].r, guiUpBelka.GUI_C[4].g, guiUpBelka.GUI_C[4].b, 1);
             guiUpBelka.GUI_C[9] = new Color(guiUpBelka.GUI_C[9].r, guiUpBelka.GUI_C[9].g, guiUpBelka.GUI_C[9].b, 0);
             o = 10;
             guiUpBelka.GUI_S[o].normal.textColor = new Color(1, 1, 1, 1);

@@ -262,10 +262,11 @@ public class Sport : MonoBehaviour
 				GUI.backgroundColor = new Color (0, 0, 0, 0);
 				GUI.Box (GUI_R [18], LG_Script.TextString [242] + " " + FilmyKulinarneLoncznie, GUI_S [18]);
 				GUI.backgroundColor = GUI_C [1];
-				// The confirm button needs a chosen name. Name is cleared on exit, so a stale
-				// choice cannot be confirmed. The level stored in PlayerPrefs picks which
-				// calculation runs, and values outside 0 to 2 run none of them.
-				if (GUI.Button (GUI_R [14], "", GUI_S [14]) && Name != "") {
+				// The confirm button needs a chosen name and a panel not already closing (AnimEnd or
+				// exiT). Name is cleared on exit, so a stale choice cannot be confirmed. The level
+				// stored in PlayerPrefs picks which calculation runs, and values outside 0 to 2 run
+				// none of them.
+				if (GUI.Button (GUI_R [14], "", GUI_S [14]) && Name != "" && !AnimEnd && !exiT) {
 					if (PlayerPrefs.GetInt ("Poziom") == 0) {
 						guiFilm.Obliczenia1 (5);
 					} else if (PlayerPrefs.GetInt ("Poziom") == 1) {
@@ -665,13 +666,13 @@ public class Sport : MonoBehaviour
 			guiUpBelka.GUI_R [3] = guiUpBelka.GUI_RS [3];
 			guiUpBelka.GUI_S [2].normal.textColor = new Color (guiUpBelka.GUI_S [2].normal.textColor.r, guiUpBelka.GUI_S [2].normal.textColor.g, guiUpBelka.GUI_S [2].normal.textColor.b, 1); // kredka
 			guiUpBelka.GUI_S [3].normal.textColor = new Color (guiUpBelka.GUI_S [3].normal.textColor.r, guiUpBelka.GUI_S [3].normal.textColor.g, guiUpBelka.GUI_S [3].normal.textColor.b, 1); // literka K 
-			guiUpBelka.GUI_S [4].normal.textColor = new Color (guiUpBelka.GUI_S [3].normal.textColor.r, guiUpBelka.GUI_S [3].normal.textColor.g, guiUpBelka.GUI_S [3].normal.textColor.b, 1); // dotknij aby
+			guiUpBelka.GUI_S [4].normal.textColor = new Color (guiUpBelka.GUI_S [4].normal.textColor.r, guiUpBelka.GUI_S [4].normal.textColor.g, guiUpBelka.GUI_S [4].normal.textColor.b, 1); // dotknij aby
 
 			a = 10;
 			guiUpBelka.GUI_S [a].normal.textColor = new Color (1, 1, 1, 1); // praktyka tekst 
 			guiUpBelka.GUI_C [2] = new Color (guiUpBelka.GUI_C [2].r, guiUpBelka.GUI_C [2].g, guiUpBelka.GUI_C [2].b, 1); // czarne tło
 			guiUpBelka.GUI_C [3] = new Color (guiUpBelka.GUI_C [3].r, guiUpBelka.GUI_C [3].g, guiUpBelka.GUI_C [3].b, 1); // literka K
-			guiUpBelka.GUI_C [4] = new Color (guiUpBelka.GUI_C [3].r, guiUpBelka.GUI_C [3].g, guiUpBelka.GUI_C [3].b, 1); // dotknij aby
+			guiUpBelka.GUI_C [4] = new Color (guiUpBelka.GUI_C [4].r, guiUpBelka.GUI_C [4].g, guiUpBelka.GUI_C [4].b, 1); // dotknij aby
 			guiUpBelka.GUI_C [9] = new Color (guiUpBelka.GUI_C [9].r, guiUpBelka.GUI_C [9].g, guiUpBelka.GUI_C [9].b, 0); // red block
 
 

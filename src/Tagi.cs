@@ -282,10 +282,10 @@ public class Tagi : MonoBehaviour {
 				GUI.backgroundColor = new Color (0, 0, 0, 0);
 				GUI.Box (GUI_R [16], LG_Script.TextString [242]+" "+(Tag_InnyTagLocznie), GUI_S [16]);
 				GUI.backgroundColor = GUI_C [1];
-				// The confirm button needs a non-empty Name. The difficulty level in PlayerPrefs
-				// "Poziom" selects which calculation runs on interest slot 3; any other value
-				// skips the calculation but still closes.
-				if (GUI.Button (GUI_R [12], "", GUI_S [12]) && Name != "") {
+				// The confirm button needs a non-empty Name and a panel not already closing. The
+				// difficulty level in PlayerPrefs "Poziom" selects which calculation runs on
+				// interest slot 3; any other value skips the calculation but still closes.
+				if (GUI.Button (GUI_R [12], "", GUI_S [12]) && Name != "" && !AnimEnd && !exiT) {
 					if (PlayerPrefs.GetInt ("Poziom") == 0) {
 						guiFilm.Obliczenia1 (3);
 					} else if (PlayerPrefs.GetInt ("Poziom") == 1) {
@@ -343,7 +343,7 @@ public class Tagi : MonoBehaviour {
 			GUI.backgroundColor = new Color (0, 0, 0, 0);
 			GUI.Box (GUI_R [19], Tag_Proponowany, GUI_S [19]);
 			GUI.backgroundColor = GUI_C [1];
-			if (GUI.Button (GUI_R [12], "", GUI_S [12]) && Name != "") {
+			if (GUI.Button (GUI_R [12], "", GUI_S [12]) && Name != "" && !AnimEnd && !exiT) {
 				if (PlayerPrefs.GetInt ("Poziom") == 0) {
 					guiFilm.Obliczenia1 (4);
 				} else if (PlayerPrefs.GetInt ("Poziom") == 1) {
@@ -699,12 +699,12 @@ public class Tagi : MonoBehaviour {
 			guiUpBelka.GUI_R [3] = guiUpBelka.GUI_RS [3];
 			guiUpBelka.GUI_S [2].normal.textColor = new Color (guiUpBelka.GUI_S [2].normal.textColor.r, guiUpBelka.GUI_S [2].normal.textColor.g, guiUpBelka.GUI_S [2].normal.textColor.b, 1);
 			guiUpBelka.GUI_S [3].normal.textColor = new Color (guiUpBelka.GUI_S [3].normal.textColor.r, guiUpBelka.GUI_S [3].normal.textColor.g, guiUpBelka.GUI_S [3].normal.textColor.b, 1);
-			guiUpBelka.GUI_S [4].normal.textColor = new Color (guiUpBelka.GUI_S [3].normal.textColor.r, guiUpBelka.GUI_S [3].normal.textColor.g, guiUpBelka.GUI_S [3].normal.textColor.b, 1);
+			guiUpBelka.GUI_S [4].normal.textColor = new Color (guiUpBelka.GUI_S [4].normal.textColor.r, guiUpBelka.GUI_S [4].normal.textColor.g, guiUpBelka.GUI_S [4].normal.textColor.b, 1);
 			r1 = 10;
 			guiUpBelka.GUI_S [r1].normal.textColor = new Color (1, 1, 1, 1);
 			guiUpBelka.GUI_C [2] = new Color (guiUpBelka.GUI_C [2].r, guiUpBelka.GUI_C [2].g, guiUpBelka.GUI_C [2].b, 1);
 			guiUpBelka.GUI_C [3] = new Color (guiUpBelka.GUI_C [3].r, guiUpBelka.GUI_C [3].g, guiUpBelka.GUI_C [3].b, 1);
-			guiUpBelka.GUI_C [4] = new Color (guiUpBelka.GUI_C [3].r, guiUpBelka.GUI_C [3].g, guiUpBelka.GUI_C [3].b, 1);
+			guiUpBelka.GUI_C [4] = new Color (guiUpBelka.GUI_C [4].r, guiUpBelka.GUI_C [4].g, guiUpBelka.GUI_C [4].b, 1);
 			guiUpBelka.GUI_C [9] = new Color (guiUpBelka.GUI_C [9].r, guiUpBelka.GUI_C [9].g, guiUpBelka.GUI_C [9].b, 0);
 			//-----------------------
 			guiAnimDrzewko.przesun = 370 * PlayerPrefs.GetFloat ("Screen.w") / 854;
