@@ -33,6 +33,28 @@ public class GUIWykres : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
+        // Min and max are recomputed only when refresh is set. Wartosc must be non-empty.
+        if (refresh)
+        {
+            max = Wartosc[0];
+            for (int i = 0; i < Wartosc.Count; i++)
+            {
+                if (max < Wartosc[i]) { max = Wartosc[i]; } 
+
+            }
+            min = Wartosc[0];
+            for (int i = 0; i < Wartosc.Count; i++)
+            {
+                if (min > Wartosc[i]) { min = Wartosc[i]; }
+            }
+            refresh = false;
+        }
+        #region WYLICZANIE PROCENTA
+        // Rounds the range out to multiples of 25, e.g. min 37, max 90 give min1 25, max1 100,
+        // and min -30 gives min1 -50.
+        min1 = Mathf.FloorToInt(min / 25f) * 25;
+        max1 = ((max / 25)+1) * 25;
+        #endregion
         //dane procenty*wys.ekranu
         przelicznik = 300f / ((float)max1 - (float)min1);//procenty;
         #region POZYCJONOWANIE WYKRESU
@@ -50,35 +72,12 @@ public class GUIWykres : MonoBehaviour {
         { max2 = max;  }
         roznica = min2 + max2;
         #endregion
-        #region WYLICZANIE PROCENTA
-        // Rounds the range out to multiples of 25, e.g. min 37, max 90 give min1 25, max1 100,
-        // and min -30 gives min1 -50.
-        min1 = Mathf.FloorToInt(min / 25f) * 25;
-        max1 = ((max / 25)+1) * 25;
-        #endregion
         // Number of intervals; with one value it is 0 and the x spacing divides by zero.
         if (Wartosc.Count <= 7)
         { Day = (Wartosc.Count - 1); }
         else
         { Day = (Wartosc.Count - 1); } 
 
-        // Min and max are recomputed only when refresh is set, and the scale uses them one frame
-        // later. Wartosc must be non-empty.
-        if (refresh)
-        {
-            max = Wartosc[0];
-            for (int i = 0; i < Wartosc.Count; i++)
-            {
-                if (max < Wartosc[i]) { max = Wartosc[i]; } 
-
-            }
-            min = Wartosc[0];
-            for (int i = 0; i < Wartosc.Count; i++)
-            {
-                if (min > Wartosc[i]) { min = Wartosc[i]; }
-            }
-            refresh = false;
-        }
     }
     void OnGUI()
     {
